@@ -1,0 +1,80 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Xml.Serialization;
+
+namespace OmniDriver
+{
+	public partial class CCoExternalTemperature : IDisposable
+	{
+		private unsafe ExternalTemperature* _pExternalTemperature;
+
+		public unsafe CCoExternalTemperature(ExternalTemperature* pUnmanagedExternalTemperature)
+		{
+			var flag = false;
+			_pExternalTemperature = checked((ExternalTemperature*)Module1.@new(1024u));
+			try
+			{
+				if (_pExternalTemperature != null)
+				{
+					_pExternalTemperature = (ExternalTemperature*)Module1.sb(_pExternalTemperature);
+					flag = true;
+				}
+				else
+				{
+					_pExternalTemperature = (ExternalTemperature*)0;
+					flag = true;
+				}
+			}
+			finally
+			{
+				if (!flag)
+				{
+					Module1.delete(_pExternalTemperature);
+				}
+			}
+			Module1.sa(_pExternalTemperature, pUnmanagedExternalTemperature);
+		}
+
+		public unsafe CCoExternalTemperature()
+		{
+			var flag = false;
+			_pExternalTemperature = checked((ExternalTemperature*)Module1.@new(1024u));
+			try
+			{
+				if (_pExternalTemperature != null)
+				{
+					_pExternalTemperature = (ExternalTemperature*)Module1.sb(_pExternalTemperature);
+					flag = true;
+				}
+				else
+				{
+					_pExternalTemperature = (ExternalTemperature*)0;
+					flag = true;
+				}
+			}
+			finally
+			{
+				if (!flag)
+				{
+					Module1.delete(_pExternalTemperature);
+				}
+			}
+		}
+
+		public unsafe ExternalTemperature* getPointerToUnmanagedObject()
+		{
+			return _pExternalTemperature;
+		}
+
+		public unsafe double getExternalTemperatureCelsius()
+		{
+			return Module1.rz(_pExternalTemperature);
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,90 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Xml.Serialization;
+
+namespace OmniDriver
+{
+	public partial class CCoIndyCurrentSample : IDisposable
+	{
+		private unsafe IndyCurrentSample* _pIndyCurrentSample;
+
+		public unsafe CCoIndyCurrentSample(IndyCurrentSample* pUnmanagedIndyCurrentSample)
+		{
+			var flag = false;
+			_pIndyCurrentSample = checked((IndyCurrentSample*)Module1.@new(1036u));
+			try
+			{
+				if (_pIndyCurrentSample != null)
+				{
+					_pIndyCurrentSample = (IndyCurrentSample*)Module1.acd(_pIndyCurrentSample);
+					flag = true;
+				}
+				else
+				{
+					_pIndyCurrentSample = (IndyCurrentSample*)0;
+					flag = true;
+				}
+			}
+			finally
+			{
+				if (!flag)
+				{
+					Module1.delete(_pIndyCurrentSample);
+				}
+			}
+			Module1.ace(_pIndyCurrentSample, pUnmanagedIndyCurrentSample);
+		}
+
+		public unsafe CCoIndyCurrentSample()
+		{
+			var flag = false;
+			_pIndyCurrentSample = checked((IndyCurrentSample*)Module1.@new(1036u));
+			try
+			{
+				if (_pIndyCurrentSample != null)
+				{
+					_pIndyCurrentSample = (IndyCurrentSample*)Module1.acd(_pIndyCurrentSample);
+					flag = true;
+				}
+				else
+				{
+					_pIndyCurrentSample = (IndyCurrentSample*)0;
+					flag = true;
+				}
+			}
+			finally
+			{
+				if (!flag)
+				{
+					Module1.delete(_pIndyCurrentSample);
+				}
+			}
+		}
+
+		public unsafe IndyCurrentSample* getPointerToUnmanagedObject()
+		{
+			return _pIndyCurrentSample;
+		}
+
+		public unsafe int getChannel()
+		{
+			return Module1.acc(_pIndyCurrentSample);
+		}
+
+		public unsafe int getCounts()
+		{
+			return Module1.acb(_pIndyCurrentSample);
+		}
+
+		public unsafe float getMilliamps()
+		{
+			return Module1.aca(_pIndyCurrentSample);
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,90 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Xml.Serialization;
+
+namespace OmniDriver
+{
+	public partial class CCoIndyVoltageSample : IDisposable
+	{
+		private unsafe IndyVoltageSample* _pIndyVoltageSample;
+
+		public unsafe CCoIndyVoltageSample(IndyVoltageSample* pUnmanagedIndyVoltageSample)
+		{
+			var flag = false;
+			_pIndyVoltageSample = checked((IndyVoltageSample*)Module1.@new(1036u));
+			try
+			{
+				if (_pIndyVoltageSample != null)
+				{
+					_pIndyVoltageSample = (IndyVoltageSample*)Module1.aci(_pIndyVoltageSample);
+					flag = true;
+				}
+				else
+				{
+					_pIndyVoltageSample = (IndyVoltageSample*)0;
+					flag = true;
+				}
+			}
+			finally
+			{
+				if (!flag)
+				{
+					Module1.delete(_pIndyVoltageSample);
+				}
+			}
+			Module1.acj(_pIndyVoltageSample, pUnmanagedIndyVoltageSample);
+		}
+
+		public unsafe CCoIndyVoltageSample()
+		{
+			var flag = false;
+			_pIndyVoltageSample = checked((IndyVoltageSample*)Module1.@new(1036u));
+			try
+			{
+				if (_pIndyVoltageSample != null)
+				{
+					_pIndyVoltageSample = (IndyVoltageSample*)Module1.aci(_pIndyVoltageSample);
+					flag = true;
+				}
+				else
+				{
+					_pIndyVoltageSample = (IndyVoltageSample*)0;
+					flag = true;
+				}
+			}
+			finally
+			{
+				if (!flag)
+				{
+					Module1.delete(_pIndyVoltageSample);
+				}
+			}
+		}
+
+		public unsafe IndyVoltageSample* getPointerToUnmanagedObject()
+		{
+			return _pIndyVoltageSample;
+		}
+
+		public unsafe int getCounts()
+		{
+			return Module1.ach(_pIndyVoltageSample);
+		}
+
+		public unsafe float getVolts()
+		{
+			return Module1.acg(_pIndyVoltageSample);
+		}
+
+		public unsafe int getChannel()
+		{
+			return Module1.acf(_pIndyVoltageSample);
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

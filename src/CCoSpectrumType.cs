@@ -1,0 +1,80 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Xml.Serialization;
+
+namespace OmniDriver
+{
+	public partial class CCoSpectrumType : IDisposable
+	{
+		private unsafe SpectrumType* _pSpectrumType;
+
+		public unsafe CCoSpectrumType(SpectrumType* pUnmanagedSpectrumType)
+		{
+			var flag = false;
+			_pSpectrumType = checked((SpectrumType*)Module1.@new(1052u));
+			try
+			{
+				if (_pSpectrumType != null)
+				{
+					_pSpectrumType = (SpectrumType*)Module1.aga(_pSpectrumType);
+					flag = true;
+				}
+				else
+				{
+					_pSpectrumType = (SpectrumType*)0;
+					flag = true;
+				}
+			}
+			finally
+			{
+				if (!flag)
+				{
+					Module1.delete(_pSpectrumType);
+				}
+			}
+			Module1.afz(_pSpectrumType, pUnmanagedSpectrumType);
+		}
+
+		public unsafe CCoSpectrumType()
+		{
+			var flag = false;
+			_pSpectrumType = checked((SpectrumType*)Module1.@new(1052u));
+			try
+			{
+				if (_pSpectrumType != null)
+				{
+					_pSpectrumType = (SpectrumType*)Module1.aga(_pSpectrumType);
+					flag = true;
+				}
+				else
+				{
+					_pSpectrumType = (SpectrumType*)0;
+					flag = true;
+				}
+			}
+			finally
+			{
+				if (!flag)
+				{
+					Module1.delete(_pSpectrumType);
+				}
+			}
+		}
+
+		public unsafe SpectrumType* getPointerToUnmanagedObject()
+		{
+			return _pSpectrumType;
+		}
+
+		public unsafe int getType()
+		{
+			return Module1.afy(_pSpectrumType);
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

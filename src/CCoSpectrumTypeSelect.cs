@@ -1,0 +1,85 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Xml.Serialization;
+
+namespace OmniDriver
+{
+	public partial class CCoSpectrumTypeSelect : IDisposable
+	{
+		private unsafe SpectrumTypeSelect* _pSpectrumTypeSelect;
+
+		public unsafe CCoSpectrumTypeSelect(SpectrumTypeSelect* pUnmanagedSpectrumTypeSelect)
+		{
+			var flag = false;
+			_pSpectrumTypeSelect = checked((SpectrumTypeSelect*)Module1.@new(1032u));
+			try
+			{
+				if (_pSpectrumTypeSelect != null)
+				{
+					_pSpectrumTypeSelect = (SpectrumTypeSelect*)Module1.agg(_pSpectrumTypeSelect);
+					flag = true;
+				}
+				else
+				{
+					_pSpectrumTypeSelect = (SpectrumTypeSelect*)0;
+					flag = true;
+				}
+			}
+			finally
+			{
+				if (!flag)
+				{
+					Module1.delete(_pSpectrumTypeSelect);
+				}
+			}
+			Module1.agf(_pSpectrumTypeSelect, pUnmanagedSpectrumTypeSelect);
+		}
+
+		public unsafe CCoSpectrumTypeSelect()
+		{
+			var flag = false;
+			_pSpectrumTypeSelect = checked((SpectrumTypeSelect*)Module1.@new(1032u));
+			try
+			{
+				if (_pSpectrumTypeSelect != null)
+				{
+					_pSpectrumTypeSelect = (SpectrumTypeSelect*)Module1.agg(_pSpectrumTypeSelect);
+					flag = true;
+				}
+				else
+				{
+					_pSpectrumTypeSelect = (SpectrumTypeSelect*)0;
+					flag = true;
+				}
+			}
+			finally
+			{
+				if (!flag)
+				{
+					Module1.delete(_pSpectrumTypeSelect);
+				}
+			}
+		}
+
+		public unsafe SpectrumTypeSelect* getPointerToUnmanagedObject()
+		{
+			return _pSpectrumTypeSelect;
+		}
+
+		public unsafe void setSpectrumType(CCoSpectrumType param0)
+		{
+			Module1.age(_pSpectrumTypeSelect, param0.getPointerToUnmanagedObject());
+		}
+
+		public unsafe void setSpectrumType(int param0)
+		{
+			Module1.age(_pSpectrumTypeSelect, param0);
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace OmniDriver
+{
+    public partial class NETSTSBench : IDisposable
+    {
+        unsafe private OmniDriver.STSBench* _pSTSBench;
+
+        unsafe public NETSTSBench(STSBench* pUnmanagedSTSBench)
+        {
+            STSBench* ___pSTSBench = (STSBench*)Marshal.AllocHGlobal(1076).ToPointer();
+            bool constructed = false;
+            try
+            {
+                if (___pSTSBench != null)
+                {
+                    _pSTSBench = ___pSTSBench->construct();
+                }
+                else
+                {
+                    _pSTSBench = null;
+                }
+                constructed = true;
+            }
+            finally
+            {
+                if (!constructed)
+                {
+                    Marshal.FreeHGlobal(new IntPtr(___pSTSBench));
+                }
+            }
+            _pSTSBench->copy(pUnmanagedSTSBench);
+        }
+
+        unsafe public NETSTSBench()
+        {
+            STSBench* ___pSTSBench = (STSBench*)Marshal.AllocHGlobal(1076).ToPointer();
+            bool constructed = false;
+            try
+            {
+                if (___pSTSBench != null)
+                {
+                    _pSTSBench = ___pSTSBench->construct();
+                }
+                else
+                {
+                    _pSTSBench = null;
+                }
+                constructed = true;
+            }
+            finally
+            {
+                if (!constructed)
+                {
+                    Marshal.FreeHGlobal(new IntPtr(___pSTSBench));
+                }
+            }
+        }
+
+        // GetPointerToUnmanagedObject
+        unsafe public OmniDriver.STSBench* getPointerToUnmanagedObject()
+        {
+            return _pSTSBench;
+        }
+
+        unsafe public short isDefined()
+        {
+            return _pSTSBench->isDefined();
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+    }
+}

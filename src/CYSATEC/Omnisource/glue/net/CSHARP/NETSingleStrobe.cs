@@ -1,0 +1,113 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace OmniDriver
+{
+    public partial class NETSingleStrobe : IDisposable
+    {
+        unsafe private OmniDriver.SingleStrobe* _pSingleStrobe;
+
+        unsafe public NETSingleStrobe(SingleStrobe* pUnmanagedSingleStrobe)
+        {
+            SingleStrobe* ___pSingleStrobe = (SingleStrobe*)Marshal.AllocHGlobal(1052).ToPointer();
+            bool constructed = false;
+            try
+            {
+                if (___pSingleStrobe != null)
+                {
+                    _pSingleStrobe = ___pSingleStrobe->construct();
+                }
+                else
+                {
+                    _pSingleStrobe = null;
+                }
+                constructed = true;
+            }
+            finally
+            {
+                if (!constructed)
+                {
+                    Marshal.FreeHGlobal(new IntPtr(___pSingleStrobe));
+                }
+            }
+            _pSingleStrobe->copy(pUnmanagedSingleStrobe);
+        }
+
+        unsafe public NETSingleStrobe()
+        {
+            SingleStrobe* ___pSingleStrobe = (SingleStrobe*)Marshal.AllocHGlobal(1052).ToPointer();
+            bool constructed = false;
+            try
+            {
+                if (___pSingleStrobe != null)
+                {
+                    _pSingleStrobe = ___pSingleStrobe->construct();
+                }
+                else
+                {
+                    _pSingleStrobe = null;
+                }
+                constructed = true;
+            }
+            finally
+            {
+                if (!constructed)
+                {
+                    Marshal.FreeHGlobal(new IntPtr(___pSingleStrobe));
+                }
+            }
+        }
+
+        // GetPointerToUnmanagedObject
+        unsafe public OmniDriver.SingleStrobe* getPointerToUnmanagedObject()
+        {
+            return _pSingleStrobe;
+        }
+
+        unsafe public int getSingleStrobeHigh()
+        {
+            return _pSingleStrobe->getSingleStrobeHigh();
+        }
+
+        unsafe public void setSingleStrobeHigh(int param0)
+        {
+            _pSingleStrobe->setSingleStrobeHigh(param0);
+        }
+
+        unsafe public int getSingleStrobeLow()
+        {
+            return _pSingleStrobe->getSingleStrobeLow();
+        }
+
+        unsafe public void setSingleStrobeLow(int param0)
+        {
+            _pSingleStrobe->setSingleStrobeLow(param0);
+        }
+
+        unsafe public int getSingleStrobeMinimum()
+        {
+            return _pSingleStrobe->getSingleStrobeMinimum();
+        }
+
+        unsafe public int getSingleStrobeMaximum()
+        {
+            return _pSingleStrobe->getSingleStrobeMaximum();
+        }
+
+        unsafe public int getSingleStrobeIncrement()
+        {
+            return _pSingleStrobe->getSingleStrobeIncrement();
+        }
+
+        unsafe public double getSingleStrobeCountsToMicros(int param0)
+        {
+            return _pSingleStrobe->getSingleStrobeCountsToMicros(param0);
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace OmniDriver
+{
+    public partial class NETVersion : IDisposable
+    {
+        unsafe private OmniDriver.Version* _pVersion;
+
+        unsafe public NETVersion(Version* pUnmanagedVersion)
+        {
+            Version* ___pVersion = (Version*)Marshal.AllocHGlobal(1036).ToPointer();
+            bool constructed = false;
+            try
+            {
+                if (___pVersion != null)
+                {
+                    _pVersion = ___pVersion->construct();
+                }
+                else
+                {
+                    _pVersion = null;
+                }
+                constructed = true;
+            }
+            finally
+            {
+                if (!constructed)
+                {
+                    Marshal.FreeHGlobal(new IntPtr(___pVersion));
+                }
+            }
+            _pVersion->copy(pUnmanagedVersion);
+        }
+
+        unsafe public NETVersion()
+        {
+            Version* ___pVersion = (Version*)Marshal.AllocHGlobal(1036).ToPointer();
+            bool constructed = false;
+            try
+            {
+                if (___pVersion != null)
+                {
+                    _pVersion = ___pVersion->construct();
+                }
+                else
+                {
+                    _pVersion = null;
+                }
+                constructed = true;
+            }
+            finally
+            {
+                if (!constructed)
+                {
+                    Marshal.FreeHGlobal(new IntPtr(___pVersion));
+                }
+            }
+        }
+
+        // GetPointerToUnmanagedObject
+        unsafe public OmniDriver.Version* getPointerToUnmanagedObject()
+        {
+            return _pVersion;
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace OmniDriver
+{
+    public partial class NETWavelengthCalibrationProvider : IDisposable
+    {
+        unsafe private OmniDriver.WavelengthCalibrationProvider* _pWavelengthCalibrationProvider;
+
+        unsafe public NETWavelengthCalibrationProvider(WavelengthCalibrationProvider* pUnmanagedWavelengthCalibrationProvider)
+        {
+            WavelengthCalibrationProvider* ___pWavelengthCalibrationProvider = (WavelengthCalibrationProvider*)Marshal.AllocHGlobal(1044).ToPointer();
+            bool constructed = false;
+            try
+            {
+                if (___pWavelengthCalibrationProvider != null)
+                {
+                    _pWavelengthCalibrationProvider = ___pWavelengthCalibrationProvider->construct();
+                }
+                else
+                {
+                    _pWavelengthCalibrationProvider = null;
+                }
+                constructed = true;
+            }
+            finally
+            {
+                if (!constructed)
+                {
+                    Marshal.FreeHGlobal(new IntPtr(___pWavelengthCalibrationProvider));
+                }
+            }
+            _pWavelengthCalibrationProvider->copy(pUnmanagedWavelengthCalibrationProvider);
+        }
+
+        unsafe public NETWavelengthCalibrationProvider()
+        {
+            WavelengthCalibrationProvider* ___pWavelengthCalibrationProvider = (WavelengthCalibrationProvider*)Marshal.AllocHGlobal(1044).ToPointer();
+            bool constructed = false;
+            try
+            {
+                if (___pWavelengthCalibrationProvider != null)
+                {
+                    _pWavelengthCalibrationProvider = ___pWavelengthCalibrationProvider->construct();
+                }
+                else
+                {
+                    _pWavelengthCalibrationProvider = null;
+                }
+                constructed = true;
+            }
+            finally
+            {
+                if (!constructed)
+                {
+                    Marshal.FreeHGlobal(new IntPtr(___pWavelengthCalibrationProvider));
+                }
+            }
+        }
+
+        // GetPointerToUnmanagedObject
+        unsafe public OmniDriver.WavelengthCalibrationProvider* getPointerToUnmanagedObject()
+        {
+            return _pWavelengthCalibrationProvider;
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Xml.Serialization;
+using Microsoft.VisualC;
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[MiscellaneousBits(64)]
+[NativeCppClass]
+[DebugInfoInPDB]
+public struct JString
+{
+	[SpecialName]
+	public unsafe static void CopyConstruct(JString* dst, JString* src)
+	{
+		Module1.ue(dst, src);
+	}
+
+	[SpecialName]
+	public unsafe static void Destroy(JString* value)
+	{
+		Module1.ud(value);
+	}
+}

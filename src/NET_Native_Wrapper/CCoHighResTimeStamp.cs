@@ -1,0 +1,114 @@
+using System;
+
+namespace OmniDriver
+{
+    public partial class CCoHighResTimeStamp : System.IDisposable
+    {
+        private unsafe HighResTimeStamp *_pHighResTimeStamp;
+
+        public unsafe CCoHighResTimeStamp(HighResTimeStamp *pUnmanagedHighResTimeStamp)
+        {
+            HighResTimeStamp *pMemory = (HighResTimeStamp *)NativeMethods.operator_new(1076u);
+            bool constructed = false;
+            try
+            {
+                _pHighResTimeStamp = pMemory != null ? NativeMethods.HighResTimeStamp_HighResTimeStamp(pMemory) : null;
+                constructed = true;
+            }
+            finally
+            {
+                if (!constructed)
+                {
+                    NativeMethods.operator_delete(pMemory);
+                }
+            }
+            NativeMethods.HighResTimeStamp_assign(_pHighResTimeStamp, pUnmanagedHighResTimeStamp);
+        }
+
+        public unsafe CCoHighResTimeStamp()
+        {
+            HighResTimeStamp *pMemory = (HighResTimeStamp *)NativeMethods.operator_new(1076u);
+            bool constructed = false;
+            try
+            {
+                _pHighResTimeStamp = pMemory != null ? NativeMethods.HighResTimeStamp_HighResTimeStamp(pMemory) : null;
+                constructed = true;
+            }
+            finally
+            {
+                if (!constructed)
+                {
+                    NativeMethods.operator_delete(pMemory);
+                }
+            }
+        }
+
+        public unsafe HighResTimeStamp* getPointerToUnmanagedObject()
+        {
+            return _pHighResTimeStamp;
+        }
+
+        public unsafe int getTimeMillis()
+        {
+            return (int)NativeMethods.HighResTimeStamp_getTimeMillis(_pHighResTimeStamp);
+        }
+
+        public unsafe double getNanoTimeDeltaSince(CCoHighResTimeStamp then)
+        {
+            HighResTimeStamp *param0 = then._pHighResTimeStamp;
+            return NativeMethods.HighResTimeStamp_getNanoTimeDeltaSince(_pHighResTimeStamp, param0);
+        }
+
+        public unsafe double getMicroTimeDeltaSince(CCoHighResTimeStamp then)
+        {
+            HighResTimeStamp *param0 = then._pHighResTimeStamp;
+            return NativeMethods.HighResTimeStamp_getMicroTimeDeltaSince(_pHighResTimeStamp, param0);
+        }
+
+        public unsafe double getMilliTimeDeltaSince(CCoHighResTimeStamp then)
+        {
+            HighResTimeStamp *param0 = then._pHighResTimeStamp;
+            return NativeMethods.HighResTimeStamp_getMilliTimeDeltaSince(_pHighResTimeStamp, param0);
+        }
+
+        public unsafe double getSecondsTimeDeltaSince(CCoHighResTimeStamp then)
+        {
+            HighResTimeStamp *param0 = then._pHighResTimeStamp;
+            return NativeMethods.HighResTimeStamp_getSecondsTimeDeltaSince(_pHighResTimeStamp, param0);
+        }
+
+        public unsafe double getNanoTimeDelta(CCoHighResTimeStamp before, CCoHighResTimeStamp after)
+        {
+            HighResTimeStamp *param0 = before._pHighResTimeStamp;
+            HighResTimeStamp *param1 = after._pHighResTimeStamp;
+            return NativeMethods.HighResTimeStamp_getNanoTimeDelta(_pHighResTimeStamp, param0, param1);
+        }
+
+        public unsafe double getMicroTimeDelta(CCoHighResTimeStamp before, CCoHighResTimeStamp after)
+        {
+            HighResTimeStamp *param0 = before._pHighResTimeStamp;
+            HighResTimeStamp *param1 = after._pHighResTimeStamp;
+            return NativeMethods.HighResTimeStamp_getMicroTimeDelta(_pHighResTimeStamp, param0, param1);
+        }
+
+        public unsafe double getMilliTimeDelta(CCoHighResTimeStamp before, CCoHighResTimeStamp after)
+        {
+            HighResTimeStamp *param0 = before._pHighResTimeStamp;
+            HighResTimeStamp *param1 = after._pHighResTimeStamp;
+            return NativeMethods.HighResTimeStamp_getMilliTimeDelta(_pHighResTimeStamp, param0, param1);
+        }
+
+        public unsafe double getSecondsTimeDelta(CCoHighResTimeStamp before, CCoHighResTimeStamp after)
+        {
+            HighResTimeStamp *param0 = before._pHighResTimeStamp;
+            HighResTimeStamp *param1 = after._pHighResTimeStamp;
+            return NativeMethods.HighResTimeStamp_getSecondsTimeDelta(_pHighResTimeStamp, param0, param1);
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+namespace OmniDriver
+{
+    public unsafe partial class CCoLS450_Functions : System.IDisposable
+    {
+        unsafe private LS450_Functions* _pLS450_Functions;
+        unsafe public CCoLS450_Functions(LS450_Functions* pUnmanagedLS450_Functions)
+        {
+            LS450_Functions* t = (LS450_Functions*)Module1.@new(1068u);
+            LS450_Functions* _pLS450_Functions;
+            if (t != null)
+            {
+                _pLS450_Functions = Module1.LS450_Functions(t);
+            }
+            else
+            {
+                _pLS450_Functions = null;
+            }
+            this._pLS450_Functions = _pLS450_Functions;
+
+            Module1.CCoLS450_Functions(_pLS450_Functions, pUnmanagedLS450_Functions);
+        }
+
+        public unsafe CCoLS450_Functions()
+        {
+            LS450_Functions* t = (LS450_Functions*)Module1.@new(1068u);
+            LS450_Functions* _pLS450_Functions;
+            if (t != null)
+            {
+                _pLS450_Functions = Module1.LS450_Functions(t);
+            }
+            else
+            {
+                _pLS450_Functions = null;
+            }
+            this._pLS450_Functions = _pLS450_Functions;
+        }
+        unsafe public LS450_Functions* getPointerToUnmanagedObject()
+        {
+            return this._pLS450_Functions;
+        }
+        unsafe public void setLEDMode(short param0)
+        {
+            Module1.setLEDMode(this._pLS450_Functions, param0);
+        }
+
+        unsafe public void setLS450Coefficients(OmniDriver.CCoLS450Coefficients param0)
+        {
+            Module1.setLS450Coefficients(this._pLS450_Functions, param0.getPointerToUnmanagedObject());
+        }
+
+        unsafe public void setAllLS450Info(OmniDriver.CCoLS450Coefficients param0)
+        {
+            Module1.setAllLS450Info(this._pLS450_Functions, param0.getPointerToUnmanagedObject());
+        }
+        unsafe public void loadInfo()
+        {
+            Module1.loadInfo(this._pLS450_Functions);
+        }
+        unsafe public void saveInfo()
+        {
+            Module1.saveInfo(this._pLS450_Functions);
+        }
+        unsafe public void loadLS450CoefficientsFromEEPROM()
+        {
+            Module1.loadLS450CoefficientsFromEEPROM(this._pLS450_Functions);
+        }
+
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+
+
+    }
+}

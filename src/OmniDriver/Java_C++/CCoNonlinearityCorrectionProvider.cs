@@ -1,0 +1,51 @@
+using System;
+namespace OmniDriver
+{
+    public unsafe partial class CCoNonlinearityCorrectionProvider : System.IDisposable
+    {
+        unsafe private NonlinearityCorrectionProvider* _pNonlinearityCorrectionProvider;
+        unsafe public CCoNonlinearityCorrectionProvider(NonlinearityCorrectionProvider* pUnmanagedNonlinearityCorrectionProvider)
+        {
+            NonlinearityCorrectionProvider* t = (NonlinearityCorrectionProvider*)Module1.@new(1044u);
+            NonlinearityCorrectionProvider* _pNonlinearityCorrectionProvider;
+            if (t != null)
+            {
+                _pNonlinearityCorrectionProvider = Module1.NonlinearityCorrectionProvider(t);
+            }
+            else
+            {
+                _pNonlinearityCorrectionProvider = null;
+            }
+            this._pNonlinearityCorrectionProvider = _pNonlinearityCorrectionProvider;
+
+            Module1.CCoNonlinearityCorrectionProvider(_pNonlinearityCorrectionProvider, pUnmanagedNonlinearityCorrectionProvider);
+        }
+
+        public unsafe CCoNonlinearityCorrectionProvider()
+        {
+            NonlinearityCorrectionProvider* t = (NonlinearityCorrectionProvider*)Module1.@new(1044u);
+            NonlinearityCorrectionProvider* _pNonlinearityCorrectionProvider;
+            if (t != null)
+            {
+                _pNonlinearityCorrectionProvider = Module1.NonlinearityCorrectionProvider(t);
+            }
+            else
+            {
+                _pNonlinearityCorrectionProvider = null;
+            }
+            this._pNonlinearityCorrectionProvider = _pNonlinearityCorrectionProvider;
+        }
+        unsafe public NonlinearityCorrectionProvider* getPointerToUnmanagedObject()
+        {
+            return this._pNonlinearityCorrectionProvider;
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+
+
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+namespace OmniDriver
+{
+    public unsafe partial class CCoSPIBus : System.IDisposable
+    {
+        unsafe private SPIBus* _pSPIBus;
+        unsafe public CCoSPIBus(SPIBus* pUnmanagedSPIBus)
+        {
+            SPIBus* t = (SPIBus*)Module1.@new(1024u);
+            SPIBus* _pSPIBus;
+            if (t != null)
+            {
+                _pSPIBus = Module1.SPIBus(t);
+            }
+            else
+            {
+                _pSPIBus = null;
+            }
+            this._pSPIBus = _pSPIBus;
+
+            Module1.CCoSPIBus(_pSPIBus, pUnmanagedSPIBus);
+        }
+
+        public unsafe CCoSPIBus()
+        {
+            SPIBus* t = (SPIBus*)Module1.@new(1024u);
+            SPIBus* _pSPIBus;
+            if (t != null)
+            {
+                _pSPIBus = Module1.SPIBus(t);
+            }
+            else
+            {
+                _pSPIBus = null;
+            }
+            this._pSPIBus = _pSPIBus;
+        }
+        unsafe public SPIBus* getPointerToUnmanagedObject()
+        {
+            return this._pSPIBus;
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+
+
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+namespace OmniDriver
+{
+    public unsafe partial class CCoStrayLightCorrection : System.IDisposable
+    {
+        unsafe private StrayLightCorrection* _pStrayLightCorrection;
+        unsafe public CCoStrayLightCorrection(StrayLightCorrection* pUnmanagedStrayLightCorrection)
+        {
+            StrayLightCorrection* t = (StrayLightCorrection*)Module1.@new(1044u);
+            StrayLightCorrection* _pStrayLightCorrection;
+            if (t != null)
+            {
+                _pStrayLightCorrection = Module1.StrayLightCorrection(t);
+            }
+            else
+            {
+                _pStrayLightCorrection = null;
+            }
+            this._pStrayLightCorrection = _pStrayLightCorrection;
+
+            Module1.CCoStrayLightCorrection(_pStrayLightCorrection, pUnmanagedStrayLightCorrection);
+        }
+
+        public unsafe CCoStrayLightCorrection()
+        {
+            StrayLightCorrection* t = (StrayLightCorrection*)Module1.@new(1044u);
+            StrayLightCorrection* _pStrayLightCorrection;
+            if (t != null)
+            {
+                _pStrayLightCorrection = Module1.StrayLightCorrection(t);
+            }
+            else
+            {
+                _pStrayLightCorrection = null;
+            }
+            this._pStrayLightCorrection = _pStrayLightCorrection;
+        }
+        unsafe public StrayLightCorrection* getPointerToUnmanagedObject()
+        {
+            return this._pStrayLightCorrection;
+        }
+        unsafe public double getStrayLight(int param0)
+        {
+            return Module1.getStrayLight(this._pStrayLightCorrection, param0);
+        }
+        unsafe public void setStrayLight(double param0, int param1)
+        {
+            Module1.setStrayLight(this._pStrayLightCorrection, param0, param1);
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+
+
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+namespace OmniDriver
+{
+    public unsafe partial class CCoVersion : System.IDisposable
+    {
+        unsafe private Version* _pVersion;
+        unsafe public CCoVersion(Version* pUnmanagedVersion)
+        {
+            Version* t = (Version*)Module1.@new(1036u);
+            Version* _pVersion;
+            if (t != null)
+            {
+                _pVersion = Module1.Version(t);
+            }
+            else
+            {
+                _pVersion = null;
+            }
+            this._pVersion = _pVersion;
+
+            Module1.CCoVersion(_pVersion, pUnmanagedVersion);
+        }
+
+        public unsafe CCoVersion()
+        {
+            Version* t = (Version*)Module1.@new(1036u);
+            Version* _pVersion;
+            if (t != null)
+            {
+                _pVersion = Module1.Version(t);
+            }
+            else
+            {
+                _pVersion = null;
+            }
+            this._pVersion = _pVersion;
+        }
+        unsafe public Version* getPointerToUnmanagedObject()
+        {
+            return this._pVersion;
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+
+
+    }
+}
