@@ -221,5 +221,14 @@ namespace OmniDriver
 			Dispose(true);
 			GC.SuppressFinalize(this);
 		}
+
+		protected virtual unsafe void Dispose(bool disposing)
+		{
+			if (_pCoefficients != null)
+			{
+				Module1.delete(_pCoefficients);
+				_pCoefficients = null;
+			}
+		}
 	}
 }

@@ -76,5 +76,14 @@ namespace OmniDriver
 			Dispose(true);
 			GC.SuppressFinalize(this);
 		}
+
+		protected virtual unsafe void Dispose(bool disposing)
+		{
+			if (_pExternalTemperature != null)
+			{
+				Module1.delete(_pExternalTemperature);
+				_pExternalTemperature = null;
+			}
+		}
 	}
 }

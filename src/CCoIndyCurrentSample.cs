@@ -86,5 +86,14 @@ namespace OmniDriver
 			Dispose(true);
 			GC.SuppressFinalize(this);
 		}
+
+		protected virtual unsafe void Dispose(bool disposing)
+		{
+			if (_pIndyCurrentSample != null)
+			{
+				Module1.delete(_pIndyCurrentSample);
+				_pIndyCurrentSample = null;
+			}
+		}
 	}
 }

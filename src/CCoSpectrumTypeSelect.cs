@@ -81,5 +81,14 @@ namespace OmniDriver
 			Dispose(true);
 			GC.SuppressFinalize(this);
 		}
+
+		protected virtual unsafe void Dispose(bool disposing)
+		{
+			if (_pSpectrumTypeSelect != null)
+			{
+				Module1.delete(_pSpectrumTypeSelect);
+				_pSpectrumTypeSelect = null;
+			}
+		}
 	}
 }

@@ -115,6 +115,15 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pExternalTemperatureWrapper != null)
+            {
+                Module1.delete(_pExternalTemperatureWrapper);
+                _pExternalTemperatureWrapper = null;
+            }
+        }
     }
 }
 namespace OmniDriver
@@ -177,6 +186,15 @@ namespace OmniDriver
         {
             Dispose(true);
             System.GC.SuppressFinalize(this);
+        }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pTriggerSource != null)
+            {
+                Module1.delete(_pTriggerSource);
+                _pTriggerSource = null;
+            }
         }
     }
 }
@@ -255,6 +273,15 @@ namespace OmniDriver
         {
             Dispose(true);
             System.GC.SuppressFinalize(this);
+        }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pInternalTrigger != null)
+            {
+                Module1.delete(_pInternalTrigger);
+                _pInternalTrigger = null;
+            }
         }
     }
 }
@@ -344,6 +371,15 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pInternalTriggerWrapper != null)
+            {
+                Module1.delete(_pInternalTriggerWrapper);
+                _pInternalTriggerWrapper = null;
+            }
+        }
     }
 }
 
@@ -421,6 +457,15 @@ namespace OmniDriver
         {
             Dispose(true);
             System.GC.SuppressFinalize(this);
+        }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pPixelBinning != null)
+            {
+                Module1.delete(_pPixelBinning);
+                _pPixelBinning = null;
+            }
         }
     }
 }
@@ -500,6 +545,15 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pPixelBinningWrapper != null)
+            {
+                Module1.delete(_pPixelBinningWrapper);
+                _pPixelBinningWrapper = null;
+            }
+        }
     }
 }
 
@@ -557,6 +611,15 @@ namespace OmniDriver
         {
             Dispose(true);
             System.GC.SuppressFinalize(this);
+        }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pSpectrumTypeWrapper != null)
+            {
+                Module1.delete(_pSpectrumTypeWrapper);
+                _pSpectrumTypeWrapper = null;
+            }
         }
     }
 }
@@ -665,6 +728,15 @@ namespace OmniDriver
         {
             Dispose(true);
             System.GC.SuppressFinalize(this);
+        }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pThermoElectric != null)
+            {
+                Module1.delete(_pThermoElectric);
+                _pThermoElectric = null;
+            }
         }
     }
 }
@@ -788,6 +860,15 @@ namespace OmniDriver
         {
             Dispose(true);
             System.GC.SuppressFinalize(this);
+        }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pThermoElectricWrapper != null)
+            {
+                Module1.delete(_pThermoElectricWrapper);
+                _pThermoElectricWrapper = null;
+            }
         }
     }
 }
@@ -992,6 +1073,15 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pCoefficients != null)
+            {
+                Module1.delete(_pCoefficients);
+                _pCoefficients = null;
+            }
+        }
     }
 }
 
@@ -1059,6 +1149,15 @@ namespace OmniDriver
         {
             Dispose(true);
             System.GC.SuppressFinalize(this);
+        }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pIndyCurrentSample != null)
+            {
+                Module1.delete(_pIndyCurrentSample);
+                _pIndyCurrentSample = null;
+            }
         }
     }
 }
@@ -1128,6 +1227,15 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pIndyVoltageSample != null)
+            {
+                Module1.delete(_pIndyVoltageSample);
+                _pIndyVoltageSample = null;
+            }
+        }
     }
 }
 
@@ -1185,6 +1293,15 @@ namespace OmniDriver
         {
             Dispose(true);
             System.GC.SuppressFinalize(this);
+        }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pSpectrumType != null)
+            {
+                Module1.delete(_pSpectrumType);
+                _pSpectrumType = null;
+            }
         }
     }
 }
@@ -1248,6 +1365,15 @@ namespace OmniDriver
         {
             Dispose(true);
             System.GC.SuppressFinalize(this);
+        }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pSpectrumTypeSelect != null)
+            {
+                Module1.delete(_pSpectrumTypeSelect);
+                _pSpectrumTypeSelect = null;
+            }
         }
     }
 }

@@ -110,6 +110,15 @@ namespace OmniDriver
 			GC.SuppressFinalize(this);
 		}
 
+		unsafe protected virtual void Dispose(bool disposing)
+		{
+			if (_pExternalTemperature != null)
+			{
+				NativeMethods.delete(_pExternalTemperature);
+				_pExternalTemperature = null;
+			}
+		}
+
 		#endregion // IDisposable
 
 	} // class
@@ -222,6 +231,15 @@ namespace OmniDriver
 		{			
 			Dispose(true);
 			GC.SuppressFinalize(this);
+		}
+
+		unsafe protected virtual void Dispose(bool disposing)
+		{
+			if (_pExternalTemperatureWrapper != null)
+			{
+				NativeMethods.delete(_pExternalTemperatureWrapper);
+				_pExternalTemperatureWrapper = null;
+			}
 		}
 
 		#endregion // IDisposable
@@ -356,6 +374,15 @@ namespace OmniDriver
 		{			
 			Dispose(true);
 			GC.SuppressFinalize(this);
+		}
+
+		unsafe protected virtual void Dispose(bool disposing)
+		{
+			if (_pTriggerSource != null)
+			{
+				NativeMethods.delete(_pTriggerSource);
+				_pTriggerSource = null;
+			}
 		}
 
 		#endregion // IDisposable
@@ -524,6 +551,15 @@ namespace OmniDriver
 		{			
 			Dispose(true);
 			GC.SuppressFinalize(this);
+		}
+
+		unsafe protected virtual void Dispose(bool disposing)
+		{
+			if (_pInternalTrigger != null)
+			{
+				NativeMethods.delete(_pInternalTrigger);
+				_pInternalTrigger = null;
+			}
 		}
 
 		#endregion // IDisposable
@@ -728,6 +764,15 @@ namespace OmniDriver
 			GC.SuppressFinalize(this);
 		}
 
+		unsafe protected virtual void Dispose(bool disposing)
+		{
+			if (_pInternalTriggerWrapper != null)
+			{
+				NativeMethods.delete(_pInternalTriggerWrapper);
+				_pInternalTriggerWrapper = null;
+			}
+		}
+
 		#endregion // IDisposable
 
 	} // class
@@ -895,6 +940,15 @@ namespace OmniDriver
 		{			
 			Dispose(true);
 			GC.SuppressFinalize(this);
+		}
+
+		unsafe protected virtual void Dispose(bool disposing)
+		{
+			if (_pPixelBinning != null)
+			{
+				NativeMethods.delete(_pPixelBinning);
+				_pPixelBinning = null;
+			}
 		}
 
 		#endregion // IDisposable
@@ -1067,6 +1121,15 @@ namespace OmniDriver
 			GC.SuppressFinalize(this);
 		}
 
+		unsafe protected virtual void Dispose(bool disposing)
+		{
+			if (_pPixelBinningWrapper != null)
+			{
+				NativeMethods.delete(_pPixelBinningWrapper);
+				_pPixelBinningWrapper = null;
+			}
+		}
+
 		#endregion // IDisposable
 
 	} // class
@@ -1179,6 +1242,15 @@ namespace OmniDriver
 		{			
 			Dispose(true);
 			GC.SuppressFinalize(this);
+		}
+
+		unsafe protected virtual void Dispose(bool disposing)
+		{
+			if (_pSpectrumTypeWrapper != null)
+			{
+				NativeMethods.delete(_pSpectrumTypeWrapper);
+				_pSpectrumTypeWrapper = null;
+			}
 		}
 
 		#endregion // IDisposable
@@ -1405,6 +1477,15 @@ namespace OmniDriver
 		{			
 			Dispose(true);
 			GC.SuppressFinalize(this);
+		}
+
+		unsafe protected virtual void Dispose(bool disposing)
+		{
+			if (_pThermoElectric != null)
+			{
+				NativeMethods.delete(_pThermoElectric);
+				_pThermoElectric = null;
+			}
 		}
 
 		#endregion // IDisposable
@@ -1667,6 +1748,15 @@ namespace OmniDriver
 			GC.SuppressFinalize(this);
 		}
 
+		unsafe protected virtual void Dispose(bool disposing)
+		{
+			if (_pThermoElectricWrapper != null)
+			{
+				NativeMethods.delete(_pThermoElectricWrapper);
+				_pThermoElectricWrapper = null;
+			}
+		}
+
 		#endregion // IDisposable
 
 	} // class
@@ -1778,6 +1868,15 @@ namespace OmniDriver
 		{			
 			Dispose(true);
 			GC.SuppressFinalize(this);
+		}
+
+		unsafe protected virtual void Dispose(bool disposing)
+		{
+			if (_pAnalogIn != null)
+			{
+				NativeMethods.delete(_pAnalogIn);
+				_pAnalogIn = null;
+			}
 		}
 
 		#endregion // IDisposable
@@ -1962,6 +2061,15 @@ namespace OmniDriver
 			GC.SuppressFinalize(this);
 		}
 
+		unsafe protected virtual void Dispose(bool disposing)
+		{
+			if (_pAnalogOut != null)
+			{
+				NativeMethods.delete(_pAnalogOut);
+				_pAnalogOut = null;
+			}
+		}
+
 		#endregion // IDisposable
 
 	} // class
@@ -2075,6 +2183,15 @@ namespace OmniDriver
 		{			
 			Dispose(true);
 			GC.SuppressFinalize(this);
+		}
+
+		unsafe protected virtual void Dispose(bool disposing)
+		{
+			if (_pBench != null)
+			{
+				NativeMethods.delete(_pBench);
+				_pBench = null;
+			}
 		}
 
 		#endregion // IDisposable
@@ -2365,6 +2482,15 @@ namespace OmniDriver
 		{			
 			Dispose(true);
 			GC.SuppressFinalize(this);
+		}
+
+		unsafe protected virtual void Dispose(bool disposing)
+		{
+			if (_pBitSet != null)
+			{
+				NativeMethods.delete(_pBitSet);
+				_pBitSet = null;
+			}
 		}
 
 		#endregion // IDisposable

@@ -13,14 +13,15 @@ namespace OmniDriver
         /// <param name='pUnmanagedWrapper'>cast void pointer to a wrapper object pointer</param>
         public unsafe NETWrapper(Wrapper * pUnmanagedWrapper)
         {
-            _pWrapper = new Wrapper(pUnmanagedWrapper);
+            _pWrapper = ((Wrapper *)NativeHeap.allocate(1664u))->construct();
+            _pWrapper->assign(pUnmanagedWrapper);
         }
 
         /// <summary>Constructor</summary>
         /// <remarks>Creates a NETWrapper Object and initializes privately held Wrapper Object</remarks>
         public unsafe NETWrapper()
         {
-            _pWrapper = new Wrapper();
+            _pWrapper = ((Wrapper *)NativeHeap.allocate(1664u))->construct();
         }
 
         /// <summary>dereferencing the privately held Wrapper object</summary>
@@ -697,6 +698,15 @@ namespace OmniDriver
         {
             Dispose(true);
             GC.SuppressFinalize(this);
+        }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_pWrapper != null)
+            {
+                NativeHeap.release(_pWrapper);
+                _pWrapper = null;
+            }
         }
     }
 }

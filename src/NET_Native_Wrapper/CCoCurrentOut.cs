@@ -78,5 +78,14 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_pCurrentOut != null)
+            {
+                NativeMethods.operator_delete(_pCurrentOut);
+                _pCurrentOut = null;
+            }
+        }
     }
 }

@@ -68,5 +68,14 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_pDetector != null)
+            {
+                NativeMethods.operator_delete(_pDetector);
+                _pDetector = null;
+            }
+        }
     }
 }

@@ -58,5 +58,14 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_pDetectorTemperature != null)
+            {
+                NativeMethods.operator_delete(_pDetectorTemperature);
+                _pDetectorTemperature = null;
+            }
+        }
     }
 }

@@ -113,5 +113,14 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_pGPIO != null)
+            {
+                NativeMethods.operator_delete(_pGPIO);
+                _pGPIO = null;
+            }
+        }
     }
 }

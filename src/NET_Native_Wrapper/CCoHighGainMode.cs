@@ -73,5 +73,14 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_pHighGainMode != null)
+            {
+                NativeMethods.operator_delete(_pHighGainMode);
+                _pHighGainMode = null;
+            }
+        }
     }
 }

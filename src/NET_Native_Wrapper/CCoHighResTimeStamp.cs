@@ -110,5 +110,14 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_pHighResTimeStamp != null)
+            {
+                NativeMethods.operator_delete(_pHighResTimeStamp);
+                _pHighResTimeStamp = null;
+            }
+        }
     }
 }

@@ -53,5 +53,14 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_pI2CBus != null)
+            {
+                NativeMethods.operator_delete(_pI2CBus);
+                _pI2CBus = null;
+            }
+        }
     }
 }

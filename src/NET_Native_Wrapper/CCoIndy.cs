@@ -183,5 +183,14 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_pIndy != null)
+            {
+                NativeMethods.operator_delete(_pIndy);
+                _pIndy = null;
+            }
+        }
     }
 }

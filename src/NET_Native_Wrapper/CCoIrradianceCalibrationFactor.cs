@@ -68,5 +68,14 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_pIrradianceCalibrationFactor != null)
+            {
+                NativeMethods.operator_delete(_pIrradianceCalibrationFactor);
+                _pIrradianceCalibrationFactor = null;
+            }
+        }
     }
 }

@@ -233,5 +233,14 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_pLS450Coefficients != null)
+            {
+                NativeMethods.operator_delete(_pLS450Coefficients);
+                _pLS450Coefficients = null;
+            }
+        }
     }
 }

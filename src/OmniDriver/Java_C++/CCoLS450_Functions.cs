@@ -73,6 +73,15 @@ namespace OmniDriver
             System.GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pLS450_Functions != null)
+            {
+                Module1.delete(_pLS450_Functions);
+                _pLS450_Functions = null;
+            }
+        }
+
 
     }
 }

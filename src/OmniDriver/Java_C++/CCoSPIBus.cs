@@ -46,6 +46,15 @@ namespace OmniDriver
             System.GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pSPIBus != null)
+            {
+                Module1.delete(_pSPIBus);
+                _pSPIBus = null;
+            }
+        }
+
 
     }
 }

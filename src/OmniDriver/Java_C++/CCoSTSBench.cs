@@ -50,6 +50,15 @@ namespace OmniDriver
             System.GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pSTSBench != null)
+            {
+                Module1.delete(_pSTSBench);
+                _pSTSBench = null;
+            }
+        }
+
 
     }
 }

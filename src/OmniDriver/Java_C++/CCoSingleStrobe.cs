@@ -78,6 +78,15 @@ namespace OmniDriver
             System.GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pSingleStrobe != null)
+            {
+                Module1.delete(_pSingleStrobe);
+                _pSingleStrobe = null;
+            }
+        }
+
 
     }
 }

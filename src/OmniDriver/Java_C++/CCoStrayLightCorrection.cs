@@ -54,6 +54,15 @@ namespace OmniDriver
             System.GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pStrayLightCorrection != null)
+            {
+                Module1.delete(_pStrayLightCorrection);
+                _pStrayLightCorrection = null;
+            }
+        }
+
 
     }
 }

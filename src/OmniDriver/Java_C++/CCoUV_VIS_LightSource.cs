@@ -98,6 +98,15 @@ namespace OmniDriver
             System.GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pUV_VIS_LightSource != null)
+            {
+                Module1.delete(_pUV_VIS_LightSource);
+                _pUV_VIS_LightSource = null;
+            }
+        }
+
 
     }
 }

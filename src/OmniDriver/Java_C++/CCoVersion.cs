@@ -46,6 +46,15 @@ namespace OmniDriver
             System.GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pVersion != null)
+            {
+                Module1.delete(_pVersion);
+                _pVersion = null;
+            }
+        }
+
 
     }
 }

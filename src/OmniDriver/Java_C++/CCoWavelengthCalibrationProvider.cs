@@ -46,6 +46,15 @@ namespace OmniDriver
             System.GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pWavelengthCalibrationProvider != null)
+            {
+                Module1.delete(_pWavelengthCalibrationProvider);
+                _pWavelengthCalibrationProvider = null;
+            }
+        }
+
 
     }
 }

@@ -87,6 +87,15 @@ namespace OmniDriver
             System.GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pWrapperExtensions != null)
+            {
+                Module1.delete(_pWrapperExtensions);
+                _pWrapperExtensions = null;
+            }
+        }
+
 
     }
 }

@@ -592,5 +592,14 @@ namespace OmniDriver
             Dispose(true);
             GC.SuppressFinalize(this);
         }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_pWrapper != null)
+            {
+                NativeHeap.release(_pWrapper);
+                _pWrapper = null;
+            }
+        }
     }
 }

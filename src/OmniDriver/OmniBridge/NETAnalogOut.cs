@@ -93,5 +93,14 @@ namespace OmniDriver
             Dispose(true);
             GC.SuppressFinalize(this);
         }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_pAnalogOut != null)
+            {
+                NativeHeap.release(_pAnalogOut);
+                _pAnalogOut = null;
+            }
+        }
     }
 }

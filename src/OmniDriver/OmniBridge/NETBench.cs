@@ -63,5 +63,14 @@ namespace OmniDriver
             Dispose(true);
             GC.SuppressFinalize(this);
         }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_pBench != null)
+            {
+                NativeHeap.release(_pBench);
+                _pBench = null;
+            }
+        }
     }
 }

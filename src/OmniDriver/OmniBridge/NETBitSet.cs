@@ -154,5 +154,14 @@ namespace OmniDriver
             Dispose(true);
             GC.SuppressFinalize(this);
         }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_pBitSet != null)
+            {
+                NativeHeap.release(_pBitSet);
+                _pBitSet = null;
+            }
+        }
     }
 }

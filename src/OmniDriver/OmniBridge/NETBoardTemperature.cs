@@ -63,5 +63,14 @@ namespace OmniDriver
             Dispose(true);
             GC.SuppressFinalize(this);
         }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_pBoardTemperature != null)
+            {
+                NativeHeap.release(_pBoardTemperature);
+                _pBoardTemperature = null;
+            }
+        }
     }
 }

@@ -83,5 +83,14 @@ namespace OmniDriver
             Dispose(true);
             GC.SuppressFinalize(this);
         }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (_pContinuousStrobe != null)
+            {
+                NativeHeap.release(_pContinuousStrobe);
+                _pContinuousStrobe = null;
+            }
+        }
     }
 }

@@ -51,5 +51,14 @@ namespace OmniDriver
             GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pCurrentOut != null)
+            {
+                Native.delete(_pCurrentOut);
+                _pCurrentOut = null;
+            }
+        }
+
     }
 }

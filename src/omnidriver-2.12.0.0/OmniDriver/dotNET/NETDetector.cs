@@ -49,5 +49,14 @@ namespace OmniDriver
             GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pDetector != null)
+            {
+                Native.delete(_pDetector);
+                _pDetector = null;
+            }
+        }
+
     }
 }

@@ -47,5 +47,14 @@ namespace OmniDriver
             GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pDetectorTemperature != null)
+            {
+                Native.delete(_pDetectorTemperature);
+                _pDetectorTemperature = null;
+            }
+        }
+
     }
 }

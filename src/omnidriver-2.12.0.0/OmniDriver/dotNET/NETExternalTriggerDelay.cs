@@ -51,5 +51,14 @@ namespace OmniDriver
             GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pExternalTriggerDelay != null)
+            {
+                Native.delete(_pExternalTriggerDelay);
+                _pExternalTriggerDelay = null;
+            }
+        }
+
     }
 }

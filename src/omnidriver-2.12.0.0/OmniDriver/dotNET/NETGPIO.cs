@@ -58,5 +58,14 @@ namespace OmniDriver
             GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pGPIO != null)
+            {
+                Native.delete(_pGPIO);
+                _pGPIO = null;
+            }
+        }
+
     }
 }

@@ -50,5 +50,14 @@ namespace OmniDriver
             GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pHighGainMode != null)
+            {
+                Native.delete(_pHighGainMode);
+                _pHighGainMode = null;
+            }
+        }
+
     }
 }

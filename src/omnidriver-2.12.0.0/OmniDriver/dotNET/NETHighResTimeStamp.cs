@@ -55,5 +55,14 @@ namespace OmniDriver
             GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pHighResTimeStamp != null)
+            {
+                Native.delete(_pHighResTimeStamp);
+                _pHighResTimeStamp = null;
+            }
+        }
+
     }
 }

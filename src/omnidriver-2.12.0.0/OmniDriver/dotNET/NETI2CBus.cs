@@ -46,5 +46,14 @@ namespace OmniDriver
             GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pI2CBus != null)
+            {
+                Native.delete(_pI2CBus);
+                _pI2CBus = null;
+            }
+        }
+
     }
 }

@@ -72,5 +72,14 @@ namespace OmniDriver
             GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pIndy != null)
+            {
+                Native.delete(_pIndy);
+                _pIndy = null;
+            }
+        }
+
     }
 }

@@ -49,5 +49,14 @@ namespace OmniDriver
             GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pIrradianceCalibrationFactor != null)
+            {
+                Native.delete(_pIrradianceCalibrationFactor);
+                _pIrradianceCalibrationFactor = null;
+            }
+        }
+
     }
 }

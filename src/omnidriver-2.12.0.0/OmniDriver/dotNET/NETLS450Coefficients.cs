@@ -82,5 +82,14 @@ namespace OmniDriver
             GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pLS450Coefficients != null)
+            {
+                Native.delete(_pLS450Coefficients);
+                _pLS450Coefficients = null;
+            }
+        }
+
     }
 }

@@ -51,5 +51,14 @@ namespace OmniDriver
             GC.SuppressFinalize(this);
         }
 
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pLS450_Functions != null)
+            {
+                Native.delete(_pLS450_Functions);
+                _pLS450_Functions = null;
+            }
+        }
+
     }
 }

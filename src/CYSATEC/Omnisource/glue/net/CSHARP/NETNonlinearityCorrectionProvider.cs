@@ -69,5 +69,14 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pNonlinearityCorrectionProvider != null)
+            {
+                Marshal.FreeHGlobal(new IntPtr(_pNonlinearityCorrectionProvider));
+                _pNonlinearityCorrectionProvider = null;
+            }
+        }
     }
 }

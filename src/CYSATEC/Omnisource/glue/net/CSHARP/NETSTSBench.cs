@@ -74,5 +74,14 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pSTSBench != null)
+            {
+                Marshal.FreeHGlobal(new IntPtr(_pSTSBench));
+                _pSTSBench = null;
+            }
+        }
     }
 }

@@ -109,5 +109,14 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pSingleStrobe != null)
+            {
+                Marshal.FreeHGlobal(new IntPtr(_pSingleStrobe));
+                _pSingleStrobe = null;
+            }
+        }
     }
 }

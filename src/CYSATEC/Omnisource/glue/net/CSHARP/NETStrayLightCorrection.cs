@@ -79,5 +79,14 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pStrayLightCorrection != null)
+            {
+                Marshal.FreeHGlobal(new IntPtr(_pStrayLightCorrection));
+                _pStrayLightCorrection = null;
+            }
+        }
     }
 }

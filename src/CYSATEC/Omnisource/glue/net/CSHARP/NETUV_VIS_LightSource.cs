@@ -134,5 +134,14 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pUV_VIS_LightSource != null)
+            {
+                Marshal.FreeHGlobal(new IntPtr(_pUV_VIS_LightSource));
+                _pUV_VIS_LightSource = null;
+            }
+        }
     }
 }

@@ -119,5 +119,14 @@ namespace OmniDriver
             Dispose(true);
             System.GC.SuppressFinalize(this);
         }
+
+        unsafe protected virtual void Dispose(bool disposing)
+        {
+            if (_pWrapperExtensions != null)
+            {
+                Marshal.FreeHGlobal(new IntPtr(_pWrapperExtensions));
+                _pWrapperExtensions = null;
+            }
+        }
     }
 }

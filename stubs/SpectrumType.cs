@@ -1,0 +1,35 @@
+// Stand-in for the native OmniDriver library's SpectrumType (not the product's code).
+namespace OmniDriver
+{
+	public unsafe struct SpectrumType
+	{
+		// The type code of a spectrum type that nobody has chosen: the spectrometer's ordinary spectrum.
+		public const int DefaultType = 0;
+
+		private int type;
+
+		public SpectrumType* construct()
+		{
+			this = default;
+			type = DefaultType;
+			fixed (SpectrumType* self = &this)
+			{
+				return self;
+			}
+		}
+
+		public void assign(SpectrumType* other) => this = *other;
+
+		public int getType() => type;
+	}
+}
+
+internal partial class Module1
+{
+	internal unsafe static OmniDriver.SpectrumType* SpectrumType_Construct(OmniDriver.SpectrumType* p) => p->construct();
+	internal unsafe static OmniDriver.SpectrumType* aga(OmniDriver.SpectrumType* p) => p->construct();
+	internal unsafe static void SpectrumType_Assign(OmniDriver.SpectrumType* p, OmniDriver.SpectrumType* other) => p->assign(other);
+	internal unsafe static void afz(OmniDriver.SpectrumType* p, OmniDriver.SpectrumType* other) => p->assign(other);
+	internal unsafe static int SpectrumType_getType(OmniDriver.SpectrumType* p) => p->getType();
+	internal unsafe static int afy(OmniDriver.SpectrumType* p) => p->getType();
+}

@@ -1,0 +1,54 @@
+using Xunit;
+
+namespace OmniDriver.Tests
+{
+	public class WrapperTests
+	{
+		// J1: open, configure per spectrometer and channel, and close.
+		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
+		public void SettingsStayApartPerSpectrometerAndChannel(string front)
+		{
+			var wrapper = Fronts.New(front, "Wrapper");
+			Assert.Equal(2, (int)wrapper.openAllSpectrometers());
+			Assert.Equal(2, (int)wrapper.getNumberOfSpectrometersFound());
+			Assert.NotEqual((int)wrapper.getNumberOfPixels(0), (int)wrapper.getNumberOfPixels(1, 1));
+			Assert.Equal((int)wrapper.getNumberOfPixels(1), (int)wrapper.getNumberOfPixels(1, 0));
+
+			int[,] channels = { { 0, 0 }, { 1, 0 }, { 1, 1 } };
+			for (var k = 0; k < 3; k++)
+			{
+				int index = channels[k, 0], channel = channels[k, 1];
+				int minimum = wrapper.getMinimumIntegrationTime(index), maximum = wrapper.getMaximumIntegrationTime(index);
+				Assert.True(0 < minimum && minimum + 30 < maximum);
+				Assert.True(wrapper.getNumberOfDarkPixels(index, channel) < wrapper.getNumberOfPixels(index, channel));
+				wrapper.setIntegrationTime(index, channel, maximum + 1);
+				Assert.Equal(maximum, (int)wrapper.getIntegrationTime(index, channel));
+				wrapper.setIntegrationTime(index, channel, minimum - 1);
+				Assert.Equal(minimum, (int)wrapper.getIntegrationTime(index, channel));
+				wrapper.setIntegrationTime(index, channel, minimum + 10 * (k + 1));
+				wrapper.setScansToAverage(index, channel, k + 2);
+				wrapper.setBoxcarWidth(index, channel, k + 1);
+			}
+			for (var k = 0; k < 3; k++)
+			{
+				int index = channels[k, 0], channel = channels[k, 1];
+				Assert.Equal(wrapper.getMinimumIntegrationTime(index) + 10 * (k + 1), (int)wrapper.getIntegrationTime(index, channel));
+				Assert.Equal(k + 2, (int)wrapper.getScansToAverage(index, channel));
+				Assert.Equal(k + 1, (int)wrapper.getBoxcarWidth(index, channel));
+			}
+			Assert.Equal((int)wrapper.getIntegrationTime(1, 0), (int)wrapper.getIntegrationTime(1));
+
+			wrapper.setIntegrationTime(2, 0, 5000);
+			wrapper.setScansToAverage(0, 1, 9);
+			Assert.Equal(0, (int)wrapper.getIntegrationTime(2, 0));
+			Assert.Equal(0, (int)wrapper.getScansToAverage(0, 1));
+			Assert.Equal(0, (int)wrapper.getNumberOfPixels(2));
+			Assert.Equal(2, (int)wrapper.getScansToAverage(0));
+
+			wrapper.closeAllSpectrometers();
+			Assert.Equal(0, (int)wrapper.getNumberOfSpectrometersFound());
+			Assert.Equal(0, (int)wrapper.getIntegrationTime(0));
+			wrapper.Dispose();
+		}
+	}
+}
