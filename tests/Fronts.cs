@@ -16,5 +16,18 @@ namespace OmniDriver.Tests
 		{
 			return Activator.CreateInstance(typeof(NETWrapper).Assembly.GetType("OmniDriver." + front + type, true), arguments);
 		}
+
+		// The native object's address, from getPointerToUnmanagedObject().
+		public static unsafe IntPtr Address(object handle)
+		{
+			return (IntPtr)System.Reflection.Pointer.Unbox(handle.GetType().GetMethod("getPointerToUnmanagedObject").Invoke(handle, null));
+		}
+
+		// A copy made as a caller makes one: new X(other.getPointerToUnmanagedObject()), the pointer carried by reflection.
+		public static dynamic Copy(object other)
+		{
+			var pointerType = other.GetType().GetMethod("getPointerToUnmanagedObject").ReturnType;
+			return other.GetType().GetConstructor(new[] { pointerType }).Invoke(new object[] { Address(other) });
+		}
 	}
 }
