@@ -11,12 +11,13 @@ namespace OmniDriver
 		internal const double SetPointIncrementCelsius = 0.1;
 		internal const double DefaultSetPointCelsius = -10.0;
 		internal const int SaturationIntensityCounts = 65535;
+		internal const short CanSaveTECState = 1;
 
 		internal short tecEnable;
 		internal short fanEnable;
 		internal double setPointCelsius;
 		internal int saturationIntensity;
-		internal short saveTECStateEnabled;
+		internal double savedSetPointCelsius;
 
 		public ThermoElectric* construct()
 		{
@@ -50,9 +51,17 @@ namespace OmniDriver
 
 		public double getSetPointIncrementCelsius() => SetPointIncrementCelsius;
 
-		public short isSaveTECStateEnabled() => saveTECStateEnabled;
+		// Whether the driver can save the TEC state in EPROM: a property of the simulated cooler.
+		public short isSaveTECStateEnabled() => CanSaveTECState;
 
-		public void saveTECState() => saveTECStateEnabled = 1;
+		// Stores the current set point in the simulated EPROM, where the driver can save it.
+		public void saveTECState()
+		{
+			if (isSaveTECStateEnabled() != 0)
+			{
+				savedSetPointCelsius = setPointCelsius;
+			}
+		}
 	}
 }
 
