@@ -2323,7 +2323,7 @@ namespace OmniDriver
 		}
 		unsafe public void set(int param0, short param1)
 		{
-			NativeMethods.set(_pBitSet, param0, (int) param1);
+			NativeMethods.set(_pBitSet, param0, (byte) param1);
 		}
 		unsafe public void set(int param0)
 		{

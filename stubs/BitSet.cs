@@ -58,6 +58,8 @@ namespace OmniDriver
 			}
 		}
 
+		public void set(int bitIndex, byte value) => Put(CheckIndex(bitIndex), value != 0);
+
 		public void set(int bitIndex) => Put(CheckIndex(bitIndex), true);
 
 		public void clear() => this = default;
@@ -198,6 +200,7 @@ internal static partial class NativeMethods
 	internal unsafe static void flip(OmniDriver.BitSet* p, int bitIndex) => p->flip(bitIndex);
 	internal unsafe static void set(OmniDriver.BitSet* p, int fromIndex, int toIndex, byte value) => p->set(fromIndex, toIndex, value);
 	internal unsafe static void set(OmniDriver.BitSet* p, int fromIndex, int toIndex) => p->set(fromIndex, toIndex);
+	internal unsafe static void set(OmniDriver.BitSet* p, int bitIndex, byte value) => p->set(bitIndex, value);
 	internal unsafe static void set(OmniDriver.BitSet* p, int bitIndex) => p->set(bitIndex);
 	internal unsafe static void clear(OmniDriver.BitSet* p) => p->clear();
 	internal unsafe static void clear(OmniDriver.BitSet* p, int fromIndex, int toIndex) => p->clear(fromIndex, toIndex);

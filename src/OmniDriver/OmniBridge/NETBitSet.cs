@@ -75,7 +75,7 @@ namespace OmniDriver
 
         public unsafe void set(Int32 param0, Int16 param1)
         {
-            _pBitSet->set(param0, (Int32)param1);
+            _pBitSet->set(param0, (Byte)param1);
         }
 
         public unsafe void set(Int32 param0)
