@@ -1,4 +1,5 @@
 // Stand-in for the native OmniDriver library's IndyVoltageSample (not the product's code).
+// A native sample holds its channel (an int at offset 0), then its ADC counts (an int at offset 4).
 namespace OmniDriver
 {
 	// A reading of an Indy voltage input: its channel and ADC counts; the volts follow from the counts.

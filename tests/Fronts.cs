@@ -14,7 +14,12 @@ namespace OmniDriver.Tests
 
 		public static dynamic New(string front, string type, params object[] arguments)
 		{
-			return Activator.CreateInstance(typeof(NETWrapper).Assembly.GetType("OmniDriver." + front + type, true), arguments);
+			return Activator.CreateInstance(Of(front, type), arguments);
+		}
+
+		public static Type Of(string front, string type)
+		{
+			return typeof(NETWrapper).Assembly.GetType("OmniDriver." + front + type, true);
 		}
 
 		// The native object's address, from getPointerToUnmanagedObject().
@@ -23,11 +28,17 @@ namespace OmniDriver.Tests
 			return (IntPtr)System.Reflection.Pointer.Unbox(handle.GetType().GetMethod("getPointerToUnmanagedObject").Invoke(handle, null));
 		}
 
-		// A copy made as a caller makes one: new X(other.getPointerToUnmanagedObject()), the pointer carried by reflection.
+		// A wrapper made as a copy of the native object at address, as new X(pointer) makes it; the pointer carried by reflection.
+		public static dynamic FromNative(Type type, IntPtr address)
+		{
+			var pointerType = type.GetMethod("getPointerToUnmanagedObject").ReturnType;
+			return type.GetConstructor(new[] { pointerType }).Invoke(new object[] { address });
+		}
+
+		// A copy made as a caller makes one: new X(other.getPointerToUnmanagedObject()).
 		public static dynamic Copy(object other)
 		{
-			var pointerType = other.GetType().GetMethod("getPointerToUnmanagedObject").ReturnType;
-			return other.GetType().GetConstructor(new[] { pointerType }).Invoke(new object[] { Address(other) });
+			return FromNative(other.GetType(), Address(other));
 		}
 	}
 }

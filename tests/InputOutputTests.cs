@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Runtime.InteropServices;
 using Xunit;
 
 namespace OmniDriver.Tests
@@ -148,6 +149,26 @@ namespace OmniDriver.Tests
 			Assert.Equal(all, (int)indy.getIndyGPIOOutputEnables(1));
 			Assert.Equal(all, (int)indy.getIndyGPIOOutputValues(1));
 			Assert.Equal(all, (int)indy.getIndyGPIOInputValues(1));
+
+			// Samples copied from native ones (a channel and its ADC counts, as stubs/IndyVoltageSample.cs lays them out).
+			foreach (var type in new[] { "IndyVoltageSample", "IndyCurrentSample" })
+			{
+				var native = Marshal.AllocHGlobal(16);
+				Marshal.WriteInt32(native, 0, 3);
+				Marshal.WriteInt32(native, 4, 1200);
+				Marshal.WriteInt32(native, 8, 1);
+				Marshal.WriteInt32(native, 12, 2400);
+				dynamic first = Fronts.FromNative(Fronts.Of(front, type), native), second = Fronts.FromNative(Fronts.Of(front, type), native + 8);
+				Marshal.FreeHGlobal(native);
+				Assert.Equal(3, (int)first.getChannel());
+				Assert.Equal(1200, (int)first.getCounts());
+				Assert.Equal(1, (int)second.getChannel());
+				Assert.Equal(2400, (int)second.getCounts());
+				var voltage = type == "IndyVoltageSample";
+				double once = voltage ? first.getVolts() : first.getMilliamps(), twice = voltage ? second.getVolts() : second.getMilliamps();
+				Assert.True(once > 0);
+				Assert.Equal(2 * once, twice, 5);
+			}
 		}
 
 		private static void AssertPins(dynamic gpio, int total, int expected)
