@@ -1,4 +1,5 @@
 // Stand-in for the native OmniDriver library's SpectrumType (not the product's code).
+// A native SpectrumType holds its type code, an int at offset 0.
 namespace OmniDriver
 {
 	public unsafe struct SpectrumType

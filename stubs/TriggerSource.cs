@@ -1,4 +1,5 @@
 // Stand-in for the native OmniDriver library's TriggerSource (not the product's code).
+// A native TriggerSource holds its mode, an int at offset 0.
 namespace OmniDriver
 {
 	public unsafe struct TriggerSource

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Runtime.InteropServices;
 using Xunit;
 
 namespace OmniDriver.Tests
@@ -9,6 +10,21 @@ namespace OmniDriver.Tests
 		const string Celsius = "OMNIDRIVER_STANDIN_CELSIUS";
 
 		static void SetCelsius(double? celsius) => Environment.SetEnvironmentVariable(Celsius, celsius?.ToString(CultureInfo.InvariantCulture));
+
+		// A wrapper copied from a native trigger source or spectrum type of the given code (an int at offset 0, as stubs/ lays them out).
+		static dynamic FromNativeCode(string front, string type, int code)
+		{
+			var native = Marshal.AllocHGlobal(sizeof(int));
+			try
+			{
+				Marshal.WriteInt32(native, code);
+				return Fronts.FromNative(Fronts.Of(front, type), native);
+			}
+			finally
+			{
+				Marshal.FreeHGlobal(native);
+			}
+		}
 
 		// A conversion from counts is linear: equal steps in counts give equal, non-zero steps.
 		static void AssertLinear(Func<int, double> convert, int minimum, int maximum)
@@ -101,6 +117,10 @@ namespace OmniDriver.Tests
 			var same = Fronts.Copy(source);
 			Assert.Equal(1, (short)source.equals(same));
 			Assert.Equal((int)source.getMode(), (int)same.getMode());
+			var other = FromNativeCode(front, "TriggerSource", (int)source.getMode() + 2);
+			Assert.Equal((int)source.getMode() + 2, (int)other.getMode());
+			Assert.Equal(0, (short)source.equals(other));
+			Assert.Equal(1, (short)other.equals(FromNativeCode(front, "TriggerSource", (int)source.getMode() + 2)));
 
 			var trigger = Fronts.New(front, "InternalTrigger");
 			var wrapper = Fronts.New(front, "InternalTriggerWrapper");
@@ -157,6 +177,7 @@ namespace OmniDriver.Tests
 			var type = Fronts.New(front, "SpectrumType");
 			var copy = Fronts.Copy(type);
 			Assert.Equal((int)type.getType(), (int)copy.getType());
+			Assert.Equal((int)type.getType() + 3, (int)FromNativeCode(front, "SpectrumType", (int)type.getType() + 3).getType());
 			var select = Fronts.New(front, "SpectrumTypeSelect");
 			select.setSpectrumType(copy);
 			select.setSpectrumType((int)type.getType());
