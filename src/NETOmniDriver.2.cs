@@ -62,6 +62,7 @@ namespace PrineRia
 			IntPtr ansiStringPointerIntPtr=Marshal.StringToHGlobalAnsi(managedString);
 			sbyte* ansiString=(sbyte*) ansiStringPointerIntPtr.ToPointer();  // convert from void* to sbyte*
 			NativeMethods.setString(jstring, ansiString);
+			Marshal.FreeHGlobal(ansiStringPointerIntPtr);
 		}
 
 	}

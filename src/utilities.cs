@@ -73,6 +73,7 @@ namespace PrineRia
 		{
 			var intPtr = Marshal.StringToHGlobalAnsi(managedString);
 			Module1.aid(jstring, (sbyte*)intPtr.ToPointer());
+			Marshal.FreeHGlobal(intPtr);
 		}
 	}
 }

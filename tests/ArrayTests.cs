@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using PrineRia;
 using Xunit;
@@ -26,6 +27,16 @@ namespace OmniDriver.Tests
 				new sbyte[] { sbyte.MinValue, 0, 65, sbyte.MaxValue }, new sbyte[] { -3, 4, 5 }, v => v);
 			Check<string, sbyte, JString>(net ? NETUtilities.convertFromManagedString : CCoUtilities.convertFromManagedString, JString.CopyConstruct, JString.Destroy,
 				"USB2000+ spectrometer", "HR4000", s => s.Select(c => (sbyte)c).ToArray());
+			// A string's conversion keeps no buffer of its own: 40 conversions of 4 MB leave far less than 40 copies behind.
+			var large = new string('x', 4 << 20);
+			JString held = default;
+			var before = Process.GetCurrentProcess().WorkingSet64;
+			for (var i = 0; i < 40; i++)
+			{
+				(net ? (Into<string, JString>)NETUtilities.convertFromManagedString : CCoUtilities.convertFromManagedString)(large, &held);
+			}
+			Assert.InRange(Process.GetCurrentProcess().WorkingSet64 - before, long.MinValue, 64L << 20);
+			JString.Destroy(&held);
 		}
 
 		// Converts two values in turn into one native array, reading each back; then copies it and destroys (empties) the original.
