@@ -25,15 +25,16 @@ namespace OmniDriver.Tests
 				new[] { -0.5, 1e300, 3.25 }, new[] { 2.5, -1e-300, 0.0, double.MaxValue, 7.0 }, v => v);
 			Check<sbyte[], sbyte, CharArray>(net ? NETUtilities.convertFromManagedArray : CCoUtilities.convertFromManagedArray, CharArray.CopyConstruct, CharArray.Destroy,
 				new sbyte[] { sbyte.MinValue, 0, 65, sbyte.MaxValue }, new sbyte[] { -3, 4, 5 }, v => v);
-			Check<string, sbyte, JString>(net ? NETUtilities.convertFromManagedString : CCoUtilities.convertFromManagedString, JString.CopyConstruct, JString.Destroy,
+			Into<string, JString> convertString = net ? NETUtilities.convertFromManagedString : CCoUtilities.convertFromManagedString;
+			Check(convertString, JString.CopyConstruct, JString.Destroy,
 				"USB2000+ spectrometer", "HR4000", s => s.Select(c => (sbyte)c).ToArray());
-			// A string's conversion keeps no buffer of its own: 40 conversions of 4 MB leave far less than 40 copies behind.
+			// A string's conversion frees its own buffer: 40 conversions of 4 MB leave far less than 40 copies behind.
 			var large = new string('x', 4 << 20);
 			JString held = default;
 			var before = Process.GetCurrentProcess().WorkingSet64;
 			for (var i = 0; i < 40; i++)
 			{
-				(net ? (Into<string, JString>)NETUtilities.convertFromManagedString : CCoUtilities.convertFromManagedString)(large, &held);
+				convertString(large, &held);
 			}
 			Assert.InRange(Process.GetCurrentProcess().WorkingSet64 - before, long.MinValue, 64L << 20);
 			JString.Destroy(&held);
