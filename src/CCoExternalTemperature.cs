@@ -16,7 +16,7 @@ namespace OmniDriver
 			{
 				if (_pExternalTemperature != null)
 				{
-					_pExternalTemperature = (ExternalTemperature*)Module1.sb(_pExternalTemperature);
+					_pExternalTemperature = (ExternalTemperature*)Module1.ExternalTemperature_Construct(_pExternalTemperature);
 					flag = true;
 				}
 				else
@@ -32,7 +32,7 @@ namespace OmniDriver
 					Module1.delete(_pExternalTemperature);
 				}
 			}
-			Module1.sa(_pExternalTemperature, pUnmanagedExternalTemperature);
+			Module1.ExternalTemperature_Assign(_pExternalTemperature, pUnmanagedExternalTemperature);
 		}
 
 		public unsafe CCoExternalTemperature()
@@ -43,7 +43,7 @@ namespace OmniDriver
 			{
 				if (_pExternalTemperature != null)
 				{
-					_pExternalTemperature = (ExternalTemperature*)Module1.sb(_pExternalTemperature);
+					_pExternalTemperature = (ExternalTemperature*)Module1.ExternalTemperature_Construct(_pExternalTemperature);
 					flag = true;
 				}
 				else
@@ -68,7 +68,7 @@ namespace OmniDriver
 
 		public unsafe double getExternalTemperatureCelsius()
 		{
-			return Module1.rz(_pExternalTemperature);
+			return Module1.ExternalTemperature_getExternalTemperatureCelsius(_pExternalTemperature);
 		}
 
 		public void Dispose()

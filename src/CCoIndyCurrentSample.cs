@@ -16,7 +16,7 @@ namespace OmniDriver
 			{
 				if (_pIndyCurrentSample != null)
 				{
-					_pIndyCurrentSample = (IndyCurrentSample*)Module1.acd(_pIndyCurrentSample);
+					_pIndyCurrentSample = (IndyCurrentSample*)Module1.IndyCurrentSample_Construct(_pIndyCurrentSample);
 					flag = true;
 				}
 				else
@@ -32,7 +32,7 @@ namespace OmniDriver
 					Module1.delete(_pIndyCurrentSample);
 				}
 			}
-			Module1.ace(_pIndyCurrentSample, pUnmanagedIndyCurrentSample);
+			Module1.IndyCurrentSample_Assign(_pIndyCurrentSample, pUnmanagedIndyCurrentSample);
 		}
 
 		public unsafe CCoIndyCurrentSample()
@@ -43,7 +43,7 @@ namespace OmniDriver
 			{
 				if (_pIndyCurrentSample != null)
 				{
-					_pIndyCurrentSample = (IndyCurrentSample*)Module1.acd(_pIndyCurrentSample);
+					_pIndyCurrentSample = (IndyCurrentSample*)Module1.IndyCurrentSample_Construct(_pIndyCurrentSample);
 					flag = true;
 				}
 				else
@@ -68,17 +68,17 @@ namespace OmniDriver
 
 		public unsafe int getChannel()
 		{
-			return Module1.acc(_pIndyCurrentSample);
+			return Module1.IndyCurrentSample_getChannel(_pIndyCurrentSample);
 		}
 
 		public unsafe int getCounts()
 		{
-			return Module1.acb(_pIndyCurrentSample);
+			return Module1.IndyCurrentSample_getCounts(_pIndyCurrentSample);
 		}
 
 		public unsafe float getMilliamps()
 		{
-			return Module1.aca(_pIndyCurrentSample);
+			return Module1.IndyCurrentSample_getMilliamps(_pIndyCurrentSample);
 		}
 
 		public void Dispose()

@@ -16,7 +16,7 @@ namespace OmniDriver
 			{
 				if (_pIndyVoltageSample != null)
 				{
-					_pIndyVoltageSample = (IndyVoltageSample*)Module1.aci(_pIndyVoltageSample);
+					_pIndyVoltageSample = (IndyVoltageSample*)Module1.IndyVoltageSample_Construct(_pIndyVoltageSample);
 					flag = true;
 				}
 				else
@@ -32,7 +32,7 @@ namespace OmniDriver
 					Module1.delete(_pIndyVoltageSample);
 				}
 			}
-			Module1.acj(_pIndyVoltageSample, pUnmanagedIndyVoltageSample);
+			Module1.IndyVoltageSample_Assign(_pIndyVoltageSample, pUnmanagedIndyVoltageSample);
 		}
 
 		public unsafe CCoIndyVoltageSample()
@@ -43,7 +43,7 @@ namespace OmniDriver
 			{
 				if (_pIndyVoltageSample != null)
 				{
-					_pIndyVoltageSample = (IndyVoltageSample*)Module1.aci(_pIndyVoltageSample);
+					_pIndyVoltageSample = (IndyVoltageSample*)Module1.IndyVoltageSample_Construct(_pIndyVoltageSample);
 					flag = true;
 				}
 				else
@@ -68,17 +68,17 @@ namespace OmniDriver
 
 		public unsafe int getCounts()
 		{
-			return Module1.ach(_pIndyVoltageSample);
+			return Module1.IndyVoltageSample_getCounts(_pIndyVoltageSample);
 		}
 
 		public unsafe float getVolts()
 		{
-			return Module1.acg(_pIndyVoltageSample);
+			return Module1.IndyVoltageSample_getVolts(_pIndyVoltageSample);
 		}
 
 		public unsafe int getChannel()
 		{
-			return Module1.acf(_pIndyVoltageSample);
+			return Module1.IndyVoltageSample_getChannel(_pIndyVoltageSample);
 		}
 
 		public void Dispose()

@@ -16,7 +16,7 @@ namespace OmniDriver
 			{
 				if (_pSpectrumType != null)
 				{
-					_pSpectrumType = (SpectrumType*)Module1.aga(_pSpectrumType);
+					_pSpectrumType = (SpectrumType*)Module1.SpectrumType_Construct(_pSpectrumType);
 					flag = true;
 				}
 				else
@@ -32,7 +32,7 @@ namespace OmniDriver
 					Module1.delete(_pSpectrumType);
 				}
 			}
-			Module1.afz(_pSpectrumType, pUnmanagedSpectrumType);
+			Module1.SpectrumType_Assign(_pSpectrumType, pUnmanagedSpectrumType);
 		}
 
 		public unsafe CCoSpectrumType()
@@ -43,7 +43,7 @@ namespace OmniDriver
 			{
 				if (_pSpectrumType != null)
 				{
-					_pSpectrumType = (SpectrumType*)Module1.aga(_pSpectrumType);
+					_pSpectrumType = (SpectrumType*)Module1.SpectrumType_Construct(_pSpectrumType);
 					flag = true;
 				}
 				else
@@ -68,7 +68,7 @@ namespace OmniDriver
 
 		public unsafe int getType()
 		{
-			return Module1.afy(_pSpectrumType);
+			return Module1.SpectrumType_getType(_pSpectrumType);
 		}
 
 		public void Dispose()

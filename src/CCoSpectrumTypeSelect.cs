@@ -16,7 +16,7 @@ namespace OmniDriver
 			{
 				if (_pSpectrumTypeSelect != null)
 				{
-					_pSpectrumTypeSelect = (SpectrumTypeSelect*)Module1.agg(_pSpectrumTypeSelect);
+					_pSpectrumTypeSelect = (SpectrumTypeSelect*)Module1.SpectrumTypeSelect_Construct(_pSpectrumTypeSelect);
 					flag = true;
 				}
 				else
@@ -32,7 +32,7 @@ namespace OmniDriver
 					Module1.delete(_pSpectrumTypeSelect);
 				}
 			}
-			Module1.agf(_pSpectrumTypeSelect, pUnmanagedSpectrumTypeSelect);
+			Module1.SpectrumTypeSelect_Assign(_pSpectrumTypeSelect, pUnmanagedSpectrumTypeSelect);
 		}
 
 		public unsafe CCoSpectrumTypeSelect()
@@ -43,7 +43,7 @@ namespace OmniDriver
 			{
 				if (_pSpectrumTypeSelect != null)
 				{
-					_pSpectrumTypeSelect = (SpectrumTypeSelect*)Module1.agg(_pSpectrumTypeSelect);
+					_pSpectrumTypeSelect = (SpectrumTypeSelect*)Module1.SpectrumTypeSelect_Construct(_pSpectrumTypeSelect);
 					flag = true;
 				}
 				else
@@ -68,12 +68,12 @@ namespace OmniDriver
 
 		public unsafe void setSpectrumType(CCoSpectrumType param0)
 		{
-			Module1.age(_pSpectrumTypeSelect, param0.getPointerToUnmanagedObject());
+			Module1.SpectrumTypeSelect_setSpectrumType(_pSpectrumTypeSelect, param0.getPointerToUnmanagedObject());
 		}
 
 		public unsafe void setSpectrumType(int param0)
 		{
-			Module1.age(_pSpectrumTypeSelect, param0);
+			Module1.SpectrumTypeSelect_setSpectrumType(_pSpectrumTypeSelect, param0);
 		}
 
 		public void Dispose()

@@ -12,12 +12,12 @@ public struct CharArray
 	[SpecialName]
 	public unsafe static void CopyConstruct(CharArray* dst, CharArray* src)
 	{
-		Module1.aad(dst, src);
+		Module1.CharArray_CopyConstruct(dst, src);
 	}
 
 	[SpecialName]
 	public unsafe static void Destroy(CharArray* value)
 	{
-		Module1.aag(value);
+		Module1.CharArray_Destruct(value);
 	}
 }

@@ -12,12 +12,12 @@ public struct DoubleArray
 	[SpecialName]
 	public unsafe static void CopyConstruct(DoubleArray* dst, DoubleArray* src)
 	{
-		Module1.st(dst, src);
+		Module1.DoubleArray_CopyConstruct(dst, src);
 	}
 
 	[SpecialName]
 	public unsafe static void Destroy(DoubleArray* value)
 	{
-		Module1.su(value);
+		Module1.DoubleArray_Destruct(value);
 	}
 }

@@ -12,12 +12,12 @@ public struct IndyCurrentSampleArray
 	[SpecialName]
 	public unsafe static void CopyConstruct(IndyCurrentSampleArray* dst, IndyCurrentSampleArray* src)
 	{
-		Module1.abj(dst, src);
+		Module1.IndyCurrentSampleArray_CopyConstruct(dst, src);
 	}
 
 	[SpecialName]
 	public unsafe static void Destroy(IndyCurrentSampleArray* value)
 	{
-		Module1.abk(value);
+		Module1.IndyCurrentSampleArray_Destruct(value);
 	}
 }

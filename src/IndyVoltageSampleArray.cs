@@ -12,12 +12,12 @@ public struct IndyVoltageSampleArray
 	[SpecialName]
 	public unsafe static void CopyConstruct(IndyVoltageSampleArray* dst, IndyVoltageSampleArray* src)
 	{
-		Module1.abn(dst, src);
+		Module1.IndyVoltageSampleArray_CopyConstruct(dst, src);
 	}
 
 	[SpecialName]
 	public unsafe static void Destroy(IndyVoltageSampleArray* value)
 	{
-		Module1.abo(value);
+		Module1.IndyVoltageSampleArray_Destruct(value);
 	}
 }

@@ -12,12 +12,12 @@ public struct JString
 	[SpecialName]
 	public unsafe static void CopyConstruct(JString* dst, JString* src)
 	{
-		Module1.ue(dst, src);
+		Module1.JString_CopyConstruct(dst, src);
 	}
 
 	[SpecialName]
 	public unsafe static void Destroy(JString* value)
 	{
-		Module1.ud(value);
+		Module1.JString_Destruct(value);
 	}
 }

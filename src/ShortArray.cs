@@ -12,12 +12,12 @@ public struct ShortArray
 	[SpecialName]
 	public unsafe static void CopyConstruct(ShortArray* dst, ShortArray* src)
 	{
-		Module1.abf(dst, src);
+		Module1.ShortArray_CopyConstruct(dst, src);
 	}
 
 	[SpecialName]
 	public unsafe static void Destroy(ShortArray* value)
 	{
-		Module1.abg(value);
+		Module1.ShortArray_Destruct(value);
 	}
 }

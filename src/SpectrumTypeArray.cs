@@ -12,12 +12,12 @@ public struct SpectrumTypeArray
 	[SpecialName]
 	public unsafe static void CopyConstruct(SpectrumTypeArray* dst, SpectrumTypeArray* src)
 	{
-		Module1.agb(dst, src);
+		Module1.SpectrumTypeArray_CopyConstruct(dst, src);
 	}
 
 	[SpecialName]
 	public unsafe static void Destroy(SpectrumTypeArray* value)
 	{
-		Module1.agc(value);
+		Module1.SpectrumTypeArray_Destruct(value);
 	}
 }

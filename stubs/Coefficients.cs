@@ -126,36 +126,4 @@ internal partial class Module1
 	internal unsafe static void Coefficients_setStrayLight(OmniDriver.Coefficients* p, double value) => p->setStrayLight(value);
 	internal unsafe static void Coefficients_setStrayLight(OmniDriver.Coefficients* p, double intercept, double slope) => p->setStrayLight(intercept, slope);
 
-	internal unsafe static OmniDriver.Coefficients* xk(OmniDriver.Coefficients* p) => p->construct();
-	internal unsafe static void xj(OmniDriver.Coefficients* p, OmniDriver.Coefficients* other) => p->assign(other);
-	internal unsafe static double xf(OmniDriver.Coefficients* p) => p->getWlIntercept();
-	internal unsafe static void xe(OmniDriver.Coefficients* p, double value) => p->setWlIntercept(value);
-	internal unsafe static double xd(OmniDriver.Coefficients* p) => p->getWlFirst();
-	internal unsafe static void xc(OmniDriver.Coefficients* p, double value) => p->setWlFirst(value);
-	internal unsafe static double xb(OmniDriver.Coefficients* p) => p->getWlSecond();
-	internal unsafe static void xa(OmniDriver.Coefficients* p, double value) => p->setWlSecond(value);
-	internal unsafe static double wz(OmniDriver.Coefficients* p) => p->getWlThird();
-	internal unsafe static void wy(OmniDriver.Coefficients* p, double value) => p->setWlThird(value);
-	internal unsafe static double wv(OmniDriver.Coefficients* p) => p->getNlCoef0();
-	internal unsafe static void wu(OmniDriver.Coefficients* p, double value) => p->setNlCoef0(value);
-	internal unsafe static double wt(OmniDriver.Coefficients* p) => p->getNlCoef1();
-	internal unsafe static void ws(OmniDriver.Coefficients* p, double value) => p->setNlCoef1(value);
-	internal unsafe static double wr(OmniDriver.Coefficients* p) => p->getNlCoef2();
-	internal unsafe static void wq(OmniDriver.Coefficients* p, double value) => p->setNlCoef2(value);
-	internal unsafe static double wp(OmniDriver.Coefficients* p) => p->getNlCoef3();
-	internal unsafe static void wo(OmniDriver.Coefficients* p, double value) => p->setNlCoef3(value);
-	internal unsafe static double wn(OmniDriver.Coefficients* p) => p->getNlCoef4();
-	internal unsafe static void wm(OmniDriver.Coefficients* p, double value) => p->setNlCoef4(value);
-	internal unsafe static double wk(OmniDriver.Coefficients* p) => p->getNlCoef5();
-	internal unsafe static void wj(OmniDriver.Coefficients* p, double value) => p->setNlCoef5(value);
-	internal unsafe static double wi(OmniDriver.Coefficients* p) => p->getNlCoef6();
-	internal unsafe static void wh(OmniDriver.Coefficients* p, double value) => p->setNlCoef6(value);
-	internal unsafe static double wg(OmniDriver.Coefficients* p) => p->getNlCoef7();
-	internal unsafe static void wf(OmniDriver.Coefficients* p, double value) => p->setNlCoef7(value);
-	internal unsafe static int we(OmniDriver.Coefficients* p) => p->getNlOrder();
-	internal unsafe static void wd(OmniDriver.Coefficients* p, int value) => p->setNlOrder(value);
-	internal unsafe static double wa(OmniDriver.Coefficients* p) => p->getStrayLight();
-	internal unsafe static double vz(OmniDriver.Coefficients* p) => p->getStrayLightSlope();
-	internal unsafe static void vy(OmniDriver.Coefficients* p, double value) => p->setStrayLight(value);
-	internal unsafe static void vy(OmniDriver.Coefficients* p, double intercept, double slope) => p->setStrayLight(intercept, slope);
 }

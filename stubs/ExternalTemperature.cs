@@ -28,7 +28,7 @@ internal static partial class NativeMethods
 
 internal partial class Module1
 {
-	internal unsafe static OmniDriver.ExternalTemperature* sb(OmniDriver.ExternalTemperature* p) => p->construct();
-	internal unsafe static void sa(OmniDriver.ExternalTemperature* p, OmniDriver.ExternalTemperature* other) => p->assign(other);
-	internal unsafe static double rz(OmniDriver.ExternalTemperature* p) => p->getExternalTemperatureCelsius();
+	internal unsafe static OmniDriver.ExternalTemperature* ExternalTemperature_Construct(OmniDriver.ExternalTemperature* p) => p->construct();
+	internal unsafe static void ExternalTemperature_Assign(OmniDriver.ExternalTemperature* p, OmniDriver.ExternalTemperature* other) => p->assign(other);
+	internal unsafe static double ExternalTemperature_getExternalTemperatureCelsius(OmniDriver.ExternalTemperature* p) => p->getExternalTemperatureCelsius();
 }

@@ -38,9 +38,4 @@ internal partial class Module1
 	internal unsafe static int IndyCurrentSample_getChannel(OmniDriver.IndyCurrentSample* p) => p->getChannel();
 	internal unsafe static int IndyCurrentSample_getCounts(OmniDriver.IndyCurrentSample* p) => p->getCounts();
 	internal unsafe static float IndyCurrentSample_getMilliamps(OmniDriver.IndyCurrentSample* p) => p->getMilliamps();
-	internal unsafe static OmniDriver.IndyCurrentSample* acd(OmniDriver.IndyCurrentSample* p) => p->construct();
-	internal unsafe static void ace(OmniDriver.IndyCurrentSample* p, OmniDriver.IndyCurrentSample* other) => p->assign(other);
-	internal unsafe static int acc(OmniDriver.IndyCurrentSample* p) => p->getChannel();
-	internal unsafe static float aca(OmniDriver.IndyCurrentSample* p) => p->getMilliamps();
-	internal unsafe static int acb(OmniDriver.IndyCurrentSample* p) => p->getCounts();
 }

@@ -38,9 +38,4 @@ internal partial class Module1
 	internal unsafe static int IndyVoltageSample_getChannel(OmniDriver.IndyVoltageSample* p) => p->getChannel();
 	internal unsafe static int IndyVoltageSample_getCounts(OmniDriver.IndyVoltageSample* p) => p->getCounts();
 	internal unsafe static float IndyVoltageSample_getVolts(OmniDriver.IndyVoltageSample* p) => p->getVolts();
-	internal unsafe static OmniDriver.IndyVoltageSample* aci(OmniDriver.IndyVoltageSample* p) => p->construct();
-	internal unsafe static void acj(OmniDriver.IndyVoltageSample* p, OmniDriver.IndyVoltageSample* other) => p->assign(other);
-	internal unsafe static int acf(OmniDriver.IndyVoltageSample* p) => p->getChannel();
-	internal unsafe static float acg(OmniDriver.IndyVoltageSample* p) => p->getVolts();
-	internal unsafe static int ach(OmniDriver.IndyVoltageSample* p) => p->getCounts();
 }

@@ -85,25 +85,25 @@ internal static class NativeArray
 
 internal partial class Module1
 {
-	internal unsafe static void aie(IntArray* array, int* values, int count) => NativeArray.SetValues(array, values, count, sizeof(int));
-	internal unsafe static void aif(ShortArray* array, short* values, int count) => NativeArray.SetValues(array, values, count, sizeof(short));
-	internal unsafe static void aig(DoubleArray* array, double* values, int count) => NativeArray.SetValues(array, values, count, sizeof(double));
-	internal unsafe static void aih(CharArray* array, sbyte* values, int count) => NativeArray.SetValues(array, values, count, sizeof(sbyte));
-	internal unsafe static void aid(JString* jstring, sbyte* characters) => NativeArray.SetString(jstring, characters);
-	internal unsafe static void st(DoubleArray* dst, DoubleArray* src) => NativeArray.CopyConstruct(dst, src, sizeof(double));
-	internal unsafe static void su(DoubleArray* array) => NativeArray.Destroy(array);
-	internal unsafe static void ue(JString* dst, JString* src) => NativeArray.CopyConstruct(dst, src, sizeof(sbyte));
-	internal unsafe static void ud(JString* jstring) => NativeArray.Destroy(jstring);
-	internal unsafe static void aad(CharArray* dst, CharArray* src) => NativeArray.CopyConstruct(dst, src, sizeof(sbyte));
-	internal unsafe static void aag(CharArray* array) => NativeArray.Destroy(array);
-	internal unsafe static void abf(ShortArray* dst, ShortArray* src) => NativeArray.CopyConstruct(dst, src, sizeof(short));
-	internal unsafe static void abg(ShortArray* array) => NativeArray.Destroy(array);
-	internal unsafe static void agb(SpectrumTypeArray* dst, SpectrumTypeArray* src) => NativeArray.CopyConstruct(dst, src, sizeof(OmniDriver.SpectrumType));
-	internal unsafe static void agc(SpectrumTypeArray* array) => NativeArray.Destroy(array);
-	internal unsafe static void abj(IndyCurrentSampleArray* dst, IndyCurrentSampleArray* src) => NativeArray.CopyConstruct(dst, src, sizeof(OmniDriver.IndyCurrentSample));
-	internal unsafe static void abk(IndyCurrentSampleArray* array) => NativeArray.Destroy(array);
-	internal unsafe static void abn(IndyVoltageSampleArray* dst, IndyVoltageSampleArray* src) => NativeArray.CopyConstruct(dst, src, sizeof(OmniDriver.IndyVoltageSample));
-	internal unsafe static void abo(IndyVoltageSampleArray* array) => NativeArray.Destroy(array);
+	internal unsafe static void IntArray_setValues(IntArray* array, int* values, int count) => NativeArray.SetValues(array, values, count, sizeof(int));
+	internal unsafe static void ShortArray_setValues(ShortArray* array, short* values, int count) => NativeArray.SetValues(array, values, count, sizeof(short));
+	internal unsafe static void DoubleArray_setValues(DoubleArray* array, double* values, int count) => NativeArray.SetValues(array, values, count, sizeof(double));
+	internal unsafe static void CharArray_setValues(CharArray* array, sbyte* values, int count) => NativeArray.SetValues(array, values, count, sizeof(sbyte));
+	internal unsafe static void JString_setString(JString* jstring, sbyte* characters) => NativeArray.SetString(jstring, characters);
+	internal unsafe static void DoubleArray_CopyConstruct(DoubleArray* dst, DoubleArray* src) => NativeArray.CopyConstruct(dst, src, sizeof(double));
+	internal unsafe static void DoubleArray_Destruct(DoubleArray* array) => NativeArray.Destroy(array);
+	internal unsafe static void JString_CopyConstruct(JString* dst, JString* src) => NativeArray.CopyConstruct(dst, src, sizeof(sbyte));
+	internal unsafe static void JString_Destruct(JString* jstring) => NativeArray.Destroy(jstring);
+	internal unsafe static void CharArray_CopyConstruct(CharArray* dst, CharArray* src) => NativeArray.CopyConstruct(dst, src, sizeof(sbyte));
+	internal unsafe static void CharArray_Destruct(CharArray* array) => NativeArray.Destroy(array);
+	internal unsafe static void ShortArray_CopyConstruct(ShortArray* dst, ShortArray* src) => NativeArray.CopyConstruct(dst, src, sizeof(short));
+	internal unsafe static void ShortArray_Destruct(ShortArray* array) => NativeArray.Destroy(array);
+	internal unsafe static void SpectrumTypeArray_CopyConstruct(SpectrumTypeArray* dst, SpectrumTypeArray* src) => NativeArray.CopyConstruct(dst, src, sizeof(OmniDriver.SpectrumType));
+	internal unsafe static void SpectrumTypeArray_Destruct(SpectrumTypeArray* array) => NativeArray.Destroy(array);
+	internal unsafe static void IndyCurrentSampleArray_CopyConstruct(IndyCurrentSampleArray* dst, IndyCurrentSampleArray* src) => NativeArray.CopyConstruct(dst, src, sizeof(OmniDriver.IndyCurrentSample));
+	internal unsafe static void IndyCurrentSampleArray_Destruct(IndyCurrentSampleArray* array) => NativeArray.Destroy(array);
+	internal unsafe static void IndyVoltageSampleArray_CopyConstruct(IndyVoltageSampleArray* dst, IndyVoltageSampleArray* src) => NativeArray.CopyConstruct(dst, src, sizeof(OmniDriver.IndyVoltageSample));
+	internal unsafe static void IndyVoltageSampleArray_Destruct(IndyVoltageSampleArray* array) => NativeArray.Destroy(array);
 	internal unsafe static void CoefficientsArray_CopyConstruct(CoefficientsArray* dst, CoefficientsArray* src) => NativeArray.CopyConstruct(dst, src, sizeof(OmniDriver.Coefficients));
 	internal unsafe static void CoefficientsArray_Destruct(CoefficientsArray* array) => NativeArray.Destroy(array);
 	internal unsafe static void FloatArray_CopyConstruct(FloatArray* dst, FloatArray* src) => NativeArray.CopyConstruct(dst, src, sizeof(float));

@@ -28,9 +28,6 @@ namespace OmniDriver
 internal partial class Module1
 {
 	internal unsafe static OmniDriver.SpectrumType* SpectrumType_Construct(OmniDriver.SpectrumType* p) => p->construct();
-	internal unsafe static OmniDriver.SpectrumType* aga(OmniDriver.SpectrumType* p) => p->construct();
 	internal unsafe static void SpectrumType_Assign(OmniDriver.SpectrumType* p, OmniDriver.SpectrumType* other) => p->assign(other);
-	internal unsafe static void afz(OmniDriver.SpectrumType* p, OmniDriver.SpectrumType* other) => p->assign(other);
 	internal unsafe static int SpectrumType_getType(OmniDriver.SpectrumType* p) => p->getType();
-	internal unsafe static int afy(OmniDriver.SpectrumType* p) => p->getType();
 }

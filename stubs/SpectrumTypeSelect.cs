@@ -27,11 +27,7 @@ namespace OmniDriver
 internal partial class Module1
 {
 	internal unsafe static OmniDriver.SpectrumTypeSelect* SpectrumTypeSelect_Construct(OmniDriver.SpectrumTypeSelect* p) => p->construct();
-	internal unsafe static OmniDriver.SpectrumTypeSelect* agg(OmniDriver.SpectrumTypeSelect* p) => p->construct();
 	internal unsafe static void SpectrumTypeSelect_Assign(OmniDriver.SpectrumTypeSelect* p, OmniDriver.SpectrumTypeSelect* other) => p->assign(other);
-	internal unsafe static void agf(OmniDriver.SpectrumTypeSelect* p, OmniDriver.SpectrumTypeSelect* other) => p->assign(other);
 	internal unsafe static void SpectrumTypeSelect_setSpectrumType(OmniDriver.SpectrumTypeSelect* p, OmniDriver.SpectrumType* type) => p->setSpectrumType(type);
 	internal unsafe static void SpectrumTypeSelect_setSpectrumType(OmniDriver.SpectrumTypeSelect* p, int typeCode) => p->setSpectrumType(typeCode);
-	internal unsafe static void age(OmniDriver.SpectrumTypeSelect* p, OmniDriver.SpectrumType* type) => p->setSpectrumType(type);
-	internal unsafe static void age(OmniDriver.SpectrumTypeSelect* p, int typeCode) => p->setSpectrumType(typeCode);
 }

@@ -17,7 +17,7 @@ namespace PrineRia
 				{
 					ptr[i] = managedArray[i];
 				}
-				Module1.aie(intArray, ptr, managedArray.GetLength(0));
+				Module1.IntArray_setValues(intArray, ptr, managedArray.GetLength(0));
 				Module1.delete(ptr);
 			}
 		}
@@ -33,7 +33,7 @@ namespace PrineRia
 				{
 					ptr[i] = managedArray[i];
 				}
-				Module1.aif(shortArray, ptr, managedArray.GetLength(0));
+				Module1.ShortArray_setValues(shortArray, ptr, managedArray.GetLength(0));
 				Module1.delete(ptr);
 			}
 		}
@@ -49,7 +49,7 @@ namespace PrineRia
 				{
 					dPtr[i] = managedArray[i];
 				}
-				Module1.aig(doubleArray, dPtr, managedArray.GetLength(0));
+				Module1.DoubleArray_setValues(doubleArray, dPtr, managedArray.GetLength(0));
 				Module1.delete(dPtr);
 			}
 		}
@@ -64,7 +64,7 @@ namespace PrineRia
 				{
 					ptr[i] = managedArray[i];
 				}
-				Module1.aih(charArray, ptr, managedArray.GetLength(0));
+				Module1.CharArray_setValues(charArray, ptr, managedArray.GetLength(0));
 				Module1.delete(ptr);
 			}
 		}
@@ -72,7 +72,7 @@ namespace PrineRia
 		public unsafe static void convertFromManagedString(string managedString, JString* jstring)
 		{
 			var intPtr = Marshal.StringToHGlobalAnsi(managedString);
-			Module1.aid(jstring, (sbyte*)intPtr.ToPointer());
+			Module1.JString_setString(jstring, (sbyte*)intPtr.ToPointer());
 			Marshal.FreeHGlobal(intPtr);
 		}
 	}
