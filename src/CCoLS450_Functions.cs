@@ -18,7 +18,7 @@ namespace OmniDriver
             }
             this._pLS450_Functions = _pLS450_Functions;
 
-            Module1.CCoLS450_Functions(_pLS450_Functions, pUnmanagedLS450_Functions);
+            Module1.LS450_Functions_copy(_pLS450_Functions, pUnmanagedLS450_Functions);
         }
 
         public unsafe CCoLS450_Functions()

@@ -18,7 +18,7 @@ namespace OmniDriver
             }
             this._pNonlinearityCorrectionProvider = _pNonlinearityCorrectionProvider;
 
-            Module1.CCoNonlinearityCorrectionProvider(_pNonlinearityCorrectionProvider, pUnmanagedNonlinearityCorrectionProvider);
+            Module1.NonlinearityCorrectionProvider_copy(_pNonlinearityCorrectionProvider, pUnmanagedNonlinearityCorrectionProvider);
         }
 
         public unsafe CCoNonlinearityCorrectionProvider()

@@ -18,7 +18,7 @@ namespace OmniDriver
             }
             this._pSPIBus = _pSPIBus;
 
-            Module1.CCoSPIBus(_pSPIBus, pUnmanagedSPIBus);
+            Module1.SPIBus_copy(_pSPIBus, pUnmanagedSPIBus);
         }
 
         public unsafe CCoSPIBus()

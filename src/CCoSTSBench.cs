@@ -18,7 +18,7 @@ namespace OmniDriver
             }
             this._pSTSBench = _pSTSBench;
 
-            Module1.CCoSTSBench(_pSTSBench, pUnmanagedSTSBench);
+            Module1.STSBench_copy(_pSTSBench, pUnmanagedSTSBench);
         }
 
         public unsafe CCoSTSBench()

@@ -18,7 +18,7 @@ namespace OmniDriver
             }
             this._pSingleStrobe = _pSingleStrobe;
 
-            Module1.CCoSingleStrobe(_pSingleStrobe, pUnmanagedSingleStrobe);
+            Module1.SingleStrobe_copy(_pSingleStrobe, pUnmanagedSingleStrobe);
         }
 
         public unsafe CCoSingleStrobe()

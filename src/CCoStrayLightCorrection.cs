@@ -18,7 +18,7 @@ namespace OmniDriver
             }
             this._pStrayLightCorrection = _pStrayLightCorrection;
 
-            Module1.CCoStrayLightCorrection(_pStrayLightCorrection, pUnmanagedStrayLightCorrection);
+            Module1.StrayLightCorrection_copy(_pStrayLightCorrection, pUnmanagedStrayLightCorrection);
         }
 
         public unsafe CCoStrayLightCorrection()

@@ -18,7 +18,7 @@ namespace OmniDriver
             }
             this._pUV_VIS_LightSource = _pUV_VIS_LightSource;
 
-            Module1.CCoUV_VIS_LightSource(_pUV_VIS_LightSource, pUnmanagedUV_VIS_LightSource);
+            Module1.UV_VIS_LightSource_copy(_pUV_VIS_LightSource, pUnmanagedUV_VIS_LightSource);
         }
 
         public unsafe CCoUV_VIS_LightSource()

@@ -18,7 +18,7 @@ namespace OmniDriver
             }
             this._pVersion = _pVersion;
 
-            Module1.CCoVersion(_pVersion, pUnmanagedVersion);
+            Module1.Version_copy(_pVersion, pUnmanagedVersion);
         }
 
         public unsafe CCoVersion()

@@ -18,7 +18,7 @@ namespace OmniDriver
             }
             this._pWavelengthCalibrationProvider = _pWavelengthCalibrationProvider;
 
-            Module1.CCoWavelengthCalibrationProvider(_pWavelengthCalibrationProvider, pUnmanagedWavelengthCalibrationProvider);
+            Module1.WavelengthCalibrationProvider_copy(_pWavelengthCalibrationProvider, pUnmanagedWavelengthCalibrationProvider);
         }
 
         public unsafe CCoWavelengthCalibrationProvider()

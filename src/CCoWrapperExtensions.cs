@@ -18,7 +18,7 @@ namespace OmniDriver
             }
             this._pWrapperExtensions = _pWrapperExtensions;
 
-            Module1.CCoWrapperExtensions(_pWrapperExtensions, pUnmanagedWrapperExtensions);
+            Module1.WrapperExtensions_copy(_pWrapperExtensions, pUnmanagedWrapperExtensions);
         }
 
         public unsafe CCoWrapperExtensions()

@@ -52,7 +52,7 @@ namespace OmniDriver
 internal partial class Module1
 {
 	internal unsafe static OmniDriver.LS450_Functions* LS450_Functions(OmniDriver.LS450_Functions* p) => p->LS450_Functions_Constructor();
-	internal unsafe static void CCoLS450_Functions(OmniDriver.LS450_Functions* p, OmniDriver.LS450_Functions* other) => p->LS450_Functions_copy_Constructor(other);
+	internal unsafe static void LS450_Functions_copy(OmniDriver.LS450_Functions* p, OmniDriver.LS450_Functions* other) => p->LS450_Functions_copy_Constructor(other);
 	internal unsafe static void setLEDMode(OmniDriver.LS450_Functions* p, short mode) => p->setLEDMode(mode);
 	internal unsafe static void setLS450Coefficients(OmniDriver.LS450_Functions* p, OmniDriver.LS450Coefficients* value) => p->setLS450Coefficients(value);
 	internal unsafe static void setAllLS450Info(OmniDriver.LS450_Functions* p, OmniDriver.LS450Coefficients* value) => p->setAllLS450Info(value);

@@ -20,5 +20,5 @@ namespace OmniDriver
 internal partial class Module1
 {
 	internal unsafe static OmniDriver.NonlinearityCorrectionProvider* NonlinearityCorrectionProvider(OmniDriver.NonlinearityCorrectionProvider* p) => p->construct();
-	internal unsafe static void CCoNonlinearityCorrectionProvider(OmniDriver.NonlinearityCorrectionProvider* p, OmniDriver.NonlinearityCorrectionProvider* other) => p->copy(other);
+	internal unsafe static void NonlinearityCorrectionProvider_copy(OmniDriver.NonlinearityCorrectionProvider* p, OmniDriver.NonlinearityCorrectionProvider* other) => p->copy(other);
 }

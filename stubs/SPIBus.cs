@@ -20,5 +20,5 @@ namespace OmniDriver
 internal partial class Module1
 {
 	internal unsafe static OmniDriver.SPIBus* SPIBus(OmniDriver.SPIBus* p) => p->construct();
-	internal unsafe static void CCoSPIBus(OmniDriver.SPIBus* p, OmniDriver.SPIBus* other) => p->copy(other);
+	internal unsafe static void SPIBus_copy(OmniDriver.SPIBus* p, OmniDriver.SPIBus* other) => p->copy(other);
 }

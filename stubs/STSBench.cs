@@ -27,6 +27,6 @@ namespace OmniDriver
 internal partial class Module1
 {
 	internal unsafe static OmniDriver.STSBench* STSBench(OmniDriver.STSBench* p) => p->construct();
-	internal unsafe static void CCoSTSBench(OmniDriver.STSBench* p, OmniDriver.STSBench* other) => p->copy(other);
+	internal unsafe static void STSBench_copy(OmniDriver.STSBench* p, OmniDriver.STSBench* other) => p->copy(other);
 	internal unsafe static short isDefined(OmniDriver.STSBench* p) => p->isDefined();
 }

@@ -52,7 +52,7 @@ namespace OmniDriver
 internal partial class Module1
 {
 	internal unsafe static OmniDriver.SingleStrobe* SingleStrobe(OmniDriver.SingleStrobe* p) => p->construct();
-	internal unsafe static void CCoSingleStrobe(OmniDriver.SingleStrobe* p, OmniDriver.SingleStrobe* other) => p->copy(other);
+	internal unsafe static void SingleStrobe_copy(OmniDriver.SingleStrobe* p, OmniDriver.SingleStrobe* other) => p->copy(other);
 	internal unsafe static int getSingleStrobeHigh(OmniDriver.SingleStrobe* p) => p->getSingleStrobeHigh();
 	internal unsafe static void setSingleStrobeHigh(OmniDriver.SingleStrobe* p, int counts) => p->setSingleStrobeHigh(counts);
 	internal unsafe static int getSingleStrobeLow(OmniDriver.SingleStrobe* p) => p->getSingleStrobeLow();

@@ -35,7 +35,7 @@ namespace OmniDriver
 internal partial class Module1
 {
 	internal unsafe static OmniDriver.StrayLightCorrection* StrayLightCorrection(OmniDriver.StrayLightCorrection* p) => p->construct();
-	internal unsafe static void CCoStrayLightCorrection(OmniDriver.StrayLightCorrection* p, OmniDriver.StrayLightCorrection* other) => p->copy(other);
+	internal unsafe static void StrayLightCorrection_copy(OmniDriver.StrayLightCorrection* p, OmniDriver.StrayLightCorrection* other) => p->copy(other);
 	internal unsafe static double getStrayLight(OmniDriver.StrayLightCorrection* p, int channel) => p->getStrayLight(channel);
 	internal unsafe static void setStrayLight(OmniDriver.StrayLightCorrection* p, double value, int channel) => p->setStrayLight(value, channel);
 }

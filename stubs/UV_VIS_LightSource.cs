@@ -78,7 +78,7 @@ namespace OmniDriver
 internal partial class Module1
 {
 	internal unsafe static OmniDriver.UV_VIS_LightSource* UV_VIS_LightSource(OmniDriver.UV_VIS_LightSource* p) => p->construct();
-	internal unsafe static void CCoUV_VIS_LightSource(OmniDriver.UV_VIS_LightSource* p, OmniDriver.UV_VIS_LightSource* other) => p->copy(other);
+	internal unsafe static void UV_VIS_LightSource_copy(OmniDriver.UV_VIS_LightSource* p, OmniDriver.UV_VIS_LightSource* other) => p->copy(other);
 	internal unsafe static void setLampOn(OmniDriver.UV_VIS_LightSource* p, short on) => p->setLampOn(on);
 	internal unsafe static short isLampOn(OmniDriver.UV_VIS_LightSource* p) => p->isLampOn();
 	internal unsafe static void setVisLampOn(OmniDriver.UV_VIS_LightSource* p, short on) => p->setVisLampOn(on);

@@ -20,5 +20,5 @@ namespace OmniDriver
 internal partial class Module1
 {
 	internal unsafe static OmniDriver.Version* Version(OmniDriver.Version* p) => p->construct();
-	internal unsafe static void CCoVersion(OmniDriver.Version* p, OmniDriver.Version* other) => p->copy(other);
+	internal unsafe static void Version_copy(OmniDriver.Version* p, OmniDriver.Version* other) => p->copy(other);
 }

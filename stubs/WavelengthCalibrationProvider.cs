@@ -20,5 +20,5 @@ namespace OmniDriver
 internal partial class Module1
 {
 	internal unsafe static OmniDriver.WavelengthCalibrationProvider* WavelengthCalibrationProvider(OmniDriver.WavelengthCalibrationProvider* p) => p->construct();
-	internal unsafe static void CCoWavelengthCalibrationProvider(OmniDriver.WavelengthCalibrationProvider* p, OmniDriver.WavelengthCalibrationProvider* other) => p->copy(other);
+	internal unsafe static void WavelengthCalibrationProvider_copy(OmniDriver.WavelengthCalibrationProvider* p, OmniDriver.WavelengthCalibrationProvider* other) => p->copy(other);
 }

@@ -74,7 +74,7 @@ namespace OmniDriver
 internal partial class Module1
 {
 	internal unsafe static OmniDriver.WrapperExtensions* WrapperExtensions(OmniDriver.WrapperExtensions* p) => p->construct();
-	internal unsafe static void CCoWrapperExtensions(OmniDriver.WrapperExtensions* p, OmniDriver.WrapperExtensions* other) => p->copy(other);
+	internal unsafe static void WrapperExtensions_copy(OmniDriver.WrapperExtensions* p, OmniDriver.WrapperExtensions* other) => p->copy(other);
 	internal unsafe static short isSpectrumValid(OmniDriver.WrapperExtensions* p, int spectrometerIndex, int channelIndex) => p->isSpectrumValid(spectrometerIndex, channelIndex);
 	internal unsafe static short isSpectrumValid(OmniDriver.WrapperExtensions* p, int spectrometerIndex) => p->isSpectrumValid(spectrometerIndex);
 	internal unsafe static int getNumberOfChannels(OmniDriver.WrapperExtensions* p, int spectrometerIndex) => p->getNumberOfChannels(spectrometerIndex);
