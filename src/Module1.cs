@@ -16,13 +16,13 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsProcessAttach()
     {
-        return __native_dllmain_reason ==1u;
+        return __native_dllmain_reason == 1u;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsProcessDetach()
     {
-        return __native_dllmain_reason ==0u;
+        return __native_dllmain_reason == 0u;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -34,7 +34,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsSafeForManagedCode()
     {
-        return __native_dllmain_reason == uint.MaxValue || __native_vcclrit_reason != uint.MaxValue || !(__native_dllmain_reason ==0u || __native_dllmain_reason ==1u);
+        return __native_dllmain_reason == uint.MaxValue || __native_vcclrit_reason != uint.MaxValue || !(__native_dllmain_reason == 0u || __native_dllmain_reason == 1u);
     }
 
     internal unsafe static int DoNothing(void* cookie)
@@ -46,85 +46,82 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool NeedsInitialization()
     {
-        return (pw() & !og) || (px() & !oi & __native_startup_state == __enative_startup_state.__uninitialized);
+        return (HasAppDomainInitializers() & !__app_domain_initialized) || (HasNativeInitializers() & !__native_initialized & __native_startup_state == __enative_startup_state.__uninitialized);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool NeedsUninitialization()
     {
-        return oh;
+        return __needs_uninitialization;
     }
 
     internal static void ResetModuleInitialized()
     {
-        ny =0;
+        __module_initialized = 0;
     }
 
     internal static void ResetUnloadStarted()
     {
-        no =0;
+        __unload_started = 0;
     }
 
     internal static void ResetNativeFlag()
     {
-        nt =false;
+        __native_flag = false;
     }
 
     internal static void ResetProgress1()
     {
-        ob = b.Progress.State.NotStarted;
+        __progress1 = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void ResetProgress2()
     {
-        nw = b.Progress.State.NotStarted;
+        __progress2 = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void ResetProgress3()
     {
-        oe = b.Progress.State.NotStarted;
+        __progress3 = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void ResetProgress4()
     {
-        nr = b.Progress.State.NotStarted;
+        __progress4 = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
-    internal unsafe static void InitializeDefaultAppDomain(b.LanguageSupport* c)
+    internal unsafe static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* c)
     {
-        SetRootTarget((f*)c, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        qa();
-        return;
+        SetRootTarget((GCRoot*)c, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        InitializeDefaultDomain();
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void InitializeUnloadHandling(b.LanguageSupport* c)
+    internal unsafe static void InitializeUnloadHandling(CrtImplementationDetails.LanguageSupport* c)
     {
-        SetRootTarget((f*)c, "The C++ module failed to load during registration for the unload events.\n");
-        ru(delegate (object source, EventArgs argument)
+        SetRootTarget((GCRoot*)c, "The C++ module failed to load during registration for the unload events.\n");
+        RegisterDomainUnload(delegate (object source, EventArgs argument)
         {
             DomainUnload(source, argument);
         });
-        return;
     }
 
     internal static void UninitializeAppDomain()
     {
         _app_exit_callback();
-        return;
     }
 
     internal unsafe static int UninitializeDefaultDomain(void* cookie)
     {
         _exit_callback();
-        og =false;
-        if (ot)
+        __app_domain_initialized = false;
+        if (__native_started)
         {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            ot =false;
+            __native_started = false;
         }
-        oi =false;
+        __native_initialized = false;
         return 0;
     }
 
@@ -132,92 +129,91 @@ internal partial class Module1
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     internal static void DomainUnload(object source, EventArgs arguments)
     {
-        if (ny !=0 && Interlocked.Exchange(ref no,1) ==0)
+        if (__module_initialized != 0 && Interlocked.Exchange(ref __unload_started, 1) == 0)
         {
-            var num = Interlocked.Decrement(ref oj) ==0;
+            var isLastAppDomain = Interlocked.Decrement(ref __app_domain_count) == 0;
             _app_exit_callback();
-            if (num)
+            if (isLastAppDomain)
             {
-                qr();
+                UninitializeLastAppDomain();
             }
         }
     }
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
-    internal unsafe static void Cleanup(b.LanguageSupport* c, Exception innerException)
+    internal unsafe static void Cleanup(CrtImplementationDetails.LanguageSupport* c, Exception innerException)
     {
         try
         {
-            var num = Interlocked.Decrement(ref oj) ==0;
+            var isLastAppDomain = Interlocked.Decrement(ref __app_domain_count) == 0;
             UninitializeAppDomain();
-            if (num)
+            if (isLastAppDomain)
             {
-                qr();
+                UninitializeLastAppDomain();
             }
         }
         catch (Exception ex)
         {
-            rt(innerException, ex);
+            ThrowNestedModuleLoadException(innerException, ex);
         }
         catch
         {
-            rt(innerException, (Exception)null);
+            ThrowNestedModuleLoadException(innerException, null);
         }
     }
 
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal unsafe static void Initialize(b.LanguageSupport* c)
+    internal unsafe static void Initialize(CrtImplementationDetails.LanguageSupport* c)
     {
-        var flag = false;
+        var appDomainCounted = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetRootTarget((f*)c, "The C++ module failed to load.\n");
+            SetRootTarget((GCRoot*)c, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
             }
             finally
             {
-                Interlocked.Increment(ref oj);
-                flag =true;
+                Interlocked.Increment(ref __app_domain_count);
+                appDomainCounted = true;
             }
-            qo(c);
+            InitializeLanguageSupport(c);
         }
         catch (Exception innerException)
         {
-            if (flag)
+            if (appDomainCounted)
             {
                 Cleanup(c, innerException);
             }
-            rr(GetRootTarget((f*)c), innerException);
+            ThrowModuleLoadException(GetRootTarget((GCRoot*)c), innerException);
         }
         catch
         {
-            if (flag)
+            if (appDomainCounted)
             {
-                Cleanup(c, (Exception)null);
+                Cleanup(c, null);
             }
-            rr(GetRootTarget((f*)c), (Exception)null);
+            ThrowModuleLoadException(GetRootTarget((GCRoot*)c), null);
         }
     }
 
-    internal unsafe static b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* c)
+    internal unsafe static CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* c)
     {
-        AllocateRoot((f*)c);
+        AllocateRoot((GCRoot*)c);
         return c;
     }
 
-    internal unsafe static void DestructLanguageSupport(b.LanguageSupport* c)
+    internal unsafe static void DestructLanguageSupport(CrtImplementationDetails.LanguageSupport* c)
     {
-        FreeRoot((f*)c);
-        return;
+        FreeRoot((GCRoot*)c);
     }
 
     [DebuggerStepThrough]
-    internal unsafe static f* AllocateRoot(f* c)
+    internal unsafe static GCRoot* AllocateRoot(GCRoot* c)
     {
         var value = (IntPtr)GCHandle.Alloc(null);
         *(int*)c = (int)value.ToInt64();
@@ -225,25 +221,24 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void FreeRoot(f* c)
+    internal unsafe static void FreeRoot(GCRoot* c)
     {
         nint value = *(int*)c;
         var handle = (GCHandle)value;
         handle.Free();
-        *(int*)c =0;
-        return;
+        *(int*)c = 0;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static f* SetRootTarget(f* c, string anon)
+    internal unsafe static GCRoot* SetRootTarget(GCRoot* c, string message)
     {
         nint value = *(int*)c;
         var handle = (GCHandle)value;
-        handle.Target = anon;
+        handle.Target = message;
         return c;
     }
 
-    internal unsafe static string GetRootTarget(f* c)
+    internal unsafe static string GetRootTarget(GCRoot* c)
     {
         nint value = *(int*)c;
         var handle = (GCHandle)value;
@@ -253,9 +248,9 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static ValueType GetLockHandle()
     {
-        if (pa != null)
+        if (__lock_handle != null)
         {
-            nint value = new IntPtr(pa);
+            nint value = new IntPtr(__lock_handle);
             return GCHandle.FromIntPtr(value);
         }
         return null;
@@ -264,16 +259,15 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static void SetLock(object value)
     {
-        pa =0;
-        rd(value);
-        return;
+        __lock_handle = 0;
+        StoreLockObject(value);
     }
 
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsLockInitialized()
     {
-        return re() !=null;
+        return GetLockObject() != null;
     }
 
     [DebuggerStepThrough]
@@ -282,65 +276,58 @@ internal partial class Module1
         if (!IsLockInitialized())
         {
             var value = new object();
-            pa =0;
-            rd(value);
-            pb =0;
+            __lock_handle = 0;
+            StoreLockObject(value);
+            __lock_references = 0;
         }
-        var obj = pb + 1;
-        pb = obj;
-        return;
+        __lock_references++;
     }
 
     [DebuggerStepThrough]
     internal static void ReleaseLockReference()
     {
-        var num = pb - 1;
-        pb = num;
-        if (num ==0)
+        if (--__lock_references == 0)
         {
-            rf();
+            FreeLockObject();
         }
-        return;
     }
 
     [DebuggerStepThrough]
     internal static void EnterLock()
     {
-        Monitor.Enter(re());
-        return;
+        Monitor.Enter(GetLockObject());
     }
 
     [DebuggerStepThrough]
     internal static void ExitLock()
     {
-        Monitor.Exit(re());
-        return;
+        Monitor.Exit(GetLockObject());
     }
 
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool TryEnterLock()
     {
-        var flag =false;
+        var entered = false;
         if (IsLockInitialized())
         {
-            Monitor.Enter(re());
-            flag =true;
+            Monitor.Enter(GetLockObject());
+            entered = true;
         }
-        return flag;
+        return entered;
     }
 
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool TryExitLock()
     {
-        var flag =false;
+        var exited = false;
         if (IsLockInitialized())
         {
-            Monitor.Exit(re());
-            flag =true;
+            Monitor.Exit(GetLockObject());
+            exited = true;
         }
-        return flag;
+        return exited;
     }
 
     [DebuggerStepThrough]
@@ -354,40 +341,36 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static void RemoveLockReference()
     {
-        var num = pb - 1;
-        pb = num;
-        if (num ==0)
+        if (--__lock_references == 0)
         {
-            rf();
+            FreeLockObject();
         }
-        return;
     }
 
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_m()
     {
-        var flag =true;
-        var num =0;
-        if (InitializeLock() == flag)
+        var result = 0;
+        if (InitializeLock())
         {
             var intPtr = Marshal.AllocHGlobal(128);
-            oy = (delegate *<void>*)_encode_pointer(intPtr.ToPointer());
-            oz =oy;
-            ox =32u;
-            num =1;
+            __onexitbegin_m = (delegate *<void>*)_encode_pointer(intPtr.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = 32u;
+            result = 1;
         }
-        return num;
+        return result;
     }
 
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_app_domain()
     {
-        if (InitializeLock() ==true)
+        if (InitializeLock())
         {
             var intPtr = Marshal.AllocHGlobal(128);
-            __onexitbegin_app_domain =(delegate *<void>*)_encode_pointer(intPtr.ToPointer());
-            __onexitend_app_domain =__onexitbegin_app_domain;
-            __exit_list_size_app_domain =32u;
+            __onexitbegin_app_domain = (delegate *<void>*)_encode_pointer(intPtr.ToPointer());
+            __onexitend_app_domain = __onexitbegin_app_domain;
+            __exit_list_size_app_domain = 32u;
         }
         return 1;
     }
@@ -395,7 +378,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetModuleHandle()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [DebuggerStepThrough]
