@@ -6,34 +6,30 @@ namespace OmniDriver
         unsafe private LS450_Functions* _pLS450_Functions;
         unsafe public CCoLS450_Functions(LS450_Functions* pUnmanagedLS450_Functions)
         {
-            LS450_Functions* t = (LS450_Functions*)Module1.@new(1068u);
-            LS450_Functions* _pLS450_Functions;
-            if (t != null)
+            LS450_Functions* pMemory = (LS450_Functions*)Module1.@new(1068u);
+            if (pMemory != null)
             {
-                _pLS450_Functions = Module1.LS450_Functions(t);
+                _pLS450_Functions = Module1.LS450_Functions(pMemory);
             }
             else
             {
                 _pLS450_Functions = null;
             }
-            this._pLS450_Functions = _pLS450_Functions;
 
             Module1.LS450_Functions_copy(_pLS450_Functions, pUnmanagedLS450_Functions);
         }
 
         public unsafe CCoLS450_Functions()
         {
-            LS450_Functions* t = (LS450_Functions*)Module1.@new(1068u);
-            LS450_Functions* _pLS450_Functions;
-            if (t != null)
+            LS450_Functions* pMemory = (LS450_Functions*)Module1.@new(1068u);
+            if (pMemory != null)
             {
-                _pLS450_Functions = Module1.LS450_Functions(t);
+                _pLS450_Functions = Module1.LS450_Functions(pMemory);
             }
             else
             {
                 _pLS450_Functions = null;
             }
-            this._pLS450_Functions = _pLS450_Functions;
         }
         unsafe public LS450_Functions* getPointerToUnmanagedObject()
         {

@@ -6,34 +6,30 @@ namespace OmniDriver
         unsafe private NonlinearityCorrectionProvider* _pNonlinearityCorrectionProvider;
         unsafe public CCoNonlinearityCorrectionProvider(NonlinearityCorrectionProvider* pUnmanagedNonlinearityCorrectionProvider)
         {
-            NonlinearityCorrectionProvider* t = (NonlinearityCorrectionProvider*)Module1.@new(1044u);
-            NonlinearityCorrectionProvider* _pNonlinearityCorrectionProvider;
-            if (t != null)
+            NonlinearityCorrectionProvider* pMemory = (NonlinearityCorrectionProvider*)Module1.@new(1044u);
+            if (pMemory != null)
             {
-                _pNonlinearityCorrectionProvider = Module1.NonlinearityCorrectionProvider(t);
+                _pNonlinearityCorrectionProvider = Module1.NonlinearityCorrectionProvider(pMemory);
             }
             else
             {
                 _pNonlinearityCorrectionProvider = null;
             }
-            this._pNonlinearityCorrectionProvider = _pNonlinearityCorrectionProvider;
 
             Module1.NonlinearityCorrectionProvider_copy(_pNonlinearityCorrectionProvider, pUnmanagedNonlinearityCorrectionProvider);
         }
 
         public unsafe CCoNonlinearityCorrectionProvider()
         {
-            NonlinearityCorrectionProvider* t = (NonlinearityCorrectionProvider*)Module1.@new(1044u);
-            NonlinearityCorrectionProvider* _pNonlinearityCorrectionProvider;
-            if (t != null)
+            NonlinearityCorrectionProvider* pMemory = (NonlinearityCorrectionProvider*)Module1.@new(1044u);
+            if (pMemory != null)
             {
-                _pNonlinearityCorrectionProvider = Module1.NonlinearityCorrectionProvider(t);
+                _pNonlinearityCorrectionProvider = Module1.NonlinearityCorrectionProvider(pMemory);
             }
             else
             {
                 _pNonlinearityCorrectionProvider = null;
             }
-            this._pNonlinearityCorrectionProvider = _pNonlinearityCorrectionProvider;
         }
         unsafe public NonlinearityCorrectionProvider* getPointerToUnmanagedObject()
         {

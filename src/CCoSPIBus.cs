@@ -6,34 +6,30 @@ namespace OmniDriver
         unsafe private SPIBus* _pSPIBus;
         unsafe public CCoSPIBus(SPIBus* pUnmanagedSPIBus)
         {
-            SPIBus* t = (SPIBus*)Module1.@new(1024u);
-            SPIBus* _pSPIBus;
-            if (t != null)
+            SPIBus* pMemory = (SPIBus*)Module1.@new(1024u);
+            if (pMemory != null)
             {
-                _pSPIBus = Module1.SPIBus(t);
+                _pSPIBus = Module1.SPIBus(pMemory);
             }
             else
             {
                 _pSPIBus = null;
             }
-            this._pSPIBus = _pSPIBus;
 
             Module1.SPIBus_copy(_pSPIBus, pUnmanagedSPIBus);
         }
 
         public unsafe CCoSPIBus()
         {
-            SPIBus* t = (SPIBus*)Module1.@new(1024u);
-            SPIBus* _pSPIBus;
-            if (t != null)
+            SPIBus* pMemory = (SPIBus*)Module1.@new(1024u);
+            if (pMemory != null)
             {
-                _pSPIBus = Module1.SPIBus(t);
+                _pSPIBus = Module1.SPIBus(pMemory);
             }
             else
             {
                 _pSPIBus = null;
             }
-            this._pSPIBus = _pSPIBus;
         }
         unsafe public SPIBus* getPointerToUnmanagedObject()
         {

@@ -6,34 +6,30 @@ namespace OmniDriver
         unsafe private STSBench* _pSTSBench;
         unsafe public CCoSTSBench(STSBench* pUnmanagedSTSBench)
         {
-            STSBench* t = (STSBench*)Module1.@new(1076u);
-            STSBench* _pSTSBench;
-            if (t != null)
+            STSBench* pMemory = (STSBench*)Module1.@new(1076u);
+            if (pMemory != null)
             {
-                _pSTSBench = Module1.STSBench(t);
+                _pSTSBench = Module1.STSBench(pMemory);
             }
             else
             {
                 _pSTSBench = null;
             }
-            this._pSTSBench = _pSTSBench;
 
             Module1.STSBench_copy(_pSTSBench, pUnmanagedSTSBench);
         }
 
         public unsafe CCoSTSBench()
         {
-            STSBench* t = (STSBench*)Module1.@new(1076u);
-            STSBench* _pSTSBench;
-            if (t != null)
+            STSBench* pMemory = (STSBench*)Module1.@new(1076u);
+            if (pMemory != null)
             {
-                _pSTSBench = Module1.STSBench(t);
+                _pSTSBench = Module1.STSBench(pMemory);
             }
             else
             {
                 _pSTSBench = null;
             }
-            this._pSTSBench = _pSTSBench;
         }
         unsafe public STSBench* getPointerToUnmanagedObject()
         {

@@ -6,34 +6,30 @@ namespace OmniDriver
         unsafe private SingleStrobe* _pSingleStrobe;
         unsafe public CCoSingleStrobe(SingleStrobe* pUnmanagedSingleStrobe)
         {
-            SingleStrobe* t = (SingleStrobe*)Module1.@new(1052u);
-            SingleStrobe* _pSingleStrobe;
-            if (t != null)
+            SingleStrobe* pMemory = (SingleStrobe*)Module1.@new(1052u);
+            if (pMemory != null)
             {
-                _pSingleStrobe = Module1.SingleStrobe(t);
+                _pSingleStrobe = Module1.SingleStrobe(pMemory);
             }
             else
             {
                 _pSingleStrobe = null;
             }
-            this._pSingleStrobe = _pSingleStrobe;
 
             Module1.SingleStrobe_copy(_pSingleStrobe, pUnmanagedSingleStrobe);
         }
 
         public unsafe CCoSingleStrobe()
         {
-            SingleStrobe* t = (SingleStrobe*)Module1.@new(1052u);
-            SingleStrobe* _pSingleStrobe;
-            if (t != null)
+            SingleStrobe* pMemory = (SingleStrobe*)Module1.@new(1052u);
+            if (pMemory != null)
             {
-                _pSingleStrobe = Module1.SingleStrobe(t);
+                _pSingleStrobe = Module1.SingleStrobe(pMemory);
             }
             else
             {
                 _pSingleStrobe = null;
             }
-            this._pSingleStrobe = _pSingleStrobe;
         }
         unsafe public SingleStrobe* getPointerToUnmanagedObject()
         {

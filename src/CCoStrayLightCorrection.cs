@@ -6,34 +6,30 @@ namespace OmniDriver
         unsafe private StrayLightCorrection* _pStrayLightCorrection;
         unsafe public CCoStrayLightCorrection(StrayLightCorrection* pUnmanagedStrayLightCorrection)
         {
-            StrayLightCorrection* t = (StrayLightCorrection*)Module1.@new(1044u);
-            StrayLightCorrection* _pStrayLightCorrection;
-            if (t != null)
+            StrayLightCorrection* pMemory = (StrayLightCorrection*)Module1.@new(1044u);
+            if (pMemory != null)
             {
-                _pStrayLightCorrection = Module1.StrayLightCorrection(t);
+                _pStrayLightCorrection = Module1.StrayLightCorrection(pMemory);
             }
             else
             {
                 _pStrayLightCorrection = null;
             }
-            this._pStrayLightCorrection = _pStrayLightCorrection;
 
             Module1.StrayLightCorrection_copy(_pStrayLightCorrection, pUnmanagedStrayLightCorrection);
         }
 
         public unsafe CCoStrayLightCorrection()
         {
-            StrayLightCorrection* t = (StrayLightCorrection*)Module1.@new(1044u);
-            StrayLightCorrection* _pStrayLightCorrection;
-            if (t != null)
+            StrayLightCorrection* pMemory = (StrayLightCorrection*)Module1.@new(1044u);
+            if (pMemory != null)
             {
-                _pStrayLightCorrection = Module1.StrayLightCorrection(t);
+                _pStrayLightCorrection = Module1.StrayLightCorrection(pMemory);
             }
             else
             {
                 _pStrayLightCorrection = null;
             }
-            this._pStrayLightCorrection = _pStrayLightCorrection;
         }
         unsafe public StrayLightCorrection* getPointerToUnmanagedObject()
         {

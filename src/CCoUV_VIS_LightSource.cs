@@ -6,34 +6,30 @@ namespace OmniDriver
         unsafe private UV_VIS_LightSource* _pUV_VIS_LightSource;
         unsafe public CCoUV_VIS_LightSource(UV_VIS_LightSource* pUnmanagedUV_VIS_LightSource)
         {
-            UV_VIS_LightSource* t = (UV_VIS_LightSource*)Module1.@new(1076u);
-            UV_VIS_LightSource* _pUV_VIS_LightSource;
-            if (t != null)
+            UV_VIS_LightSource* pMemory = (UV_VIS_LightSource*)Module1.@new(1076u);
+            if (pMemory != null)
             {
-                _pUV_VIS_LightSource = Module1.UV_VIS_LightSource(t);
+                _pUV_VIS_LightSource = Module1.UV_VIS_LightSource(pMemory);
             }
             else
             {
                 _pUV_VIS_LightSource = null;
             }
-            this._pUV_VIS_LightSource = _pUV_VIS_LightSource;
 
             Module1.UV_VIS_LightSource_copy(_pUV_VIS_LightSource, pUnmanagedUV_VIS_LightSource);
         }
 
         public unsafe CCoUV_VIS_LightSource()
         {
-            UV_VIS_LightSource* t = (UV_VIS_LightSource*)Module1.@new(1076u);
-            UV_VIS_LightSource* _pUV_VIS_LightSource;
-            if (t != null)
+            UV_VIS_LightSource* pMemory = (UV_VIS_LightSource*)Module1.@new(1076u);
+            if (pMemory != null)
             {
-                _pUV_VIS_LightSource = Module1.UV_VIS_LightSource(t);
+                _pUV_VIS_LightSource = Module1.UV_VIS_LightSource(pMemory);
             }
             else
             {
                 _pUV_VIS_LightSource = null;
             }
-            this._pUV_VIS_LightSource = _pUV_VIS_LightSource;
         }
         unsafe public UV_VIS_LightSource* getPointerToUnmanagedObject()
         {

@@ -6,34 +6,30 @@ namespace OmniDriver
         unsafe private Version* _pVersion;
         unsafe public CCoVersion(Version* pUnmanagedVersion)
         {
-            Version* t = (Version*)Module1.@new(1036u);
-            Version* _pVersion;
-            if (t != null)
+            Version* pMemory = (Version*)Module1.@new(1036u);
+            if (pMemory != null)
             {
-                _pVersion = Module1.Version(t);
+                _pVersion = Module1.Version(pMemory);
             }
             else
             {
                 _pVersion = null;
             }
-            this._pVersion = _pVersion;
 
             Module1.Version_copy(_pVersion, pUnmanagedVersion);
         }
 
         public unsafe CCoVersion()
         {
-            Version* t = (Version*)Module1.@new(1036u);
-            Version* _pVersion;
-            if (t != null)
+            Version* pMemory = (Version*)Module1.@new(1036u);
+            if (pMemory != null)
             {
-                _pVersion = Module1.Version(t);
+                _pVersion = Module1.Version(pMemory);
             }
             else
             {
                 _pVersion = null;
             }
-            this._pVersion = _pVersion;
         }
         unsafe public Version* getPointerToUnmanagedObject()
         {

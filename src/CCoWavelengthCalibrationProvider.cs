@@ -6,34 +6,30 @@ namespace OmniDriver
         unsafe private WavelengthCalibrationProvider* _pWavelengthCalibrationProvider;
         unsafe public CCoWavelengthCalibrationProvider(WavelengthCalibrationProvider* pUnmanagedWavelengthCalibrationProvider)
         {
-            WavelengthCalibrationProvider* t = (WavelengthCalibrationProvider*)Module1.@new(1044u);
-            WavelengthCalibrationProvider* _pWavelengthCalibrationProvider;
-            if (t != null)
+            WavelengthCalibrationProvider* pMemory = (WavelengthCalibrationProvider*)Module1.@new(1044u);
+            if (pMemory != null)
             {
-                _pWavelengthCalibrationProvider = Module1.WavelengthCalibrationProvider(t);
+                _pWavelengthCalibrationProvider = Module1.WavelengthCalibrationProvider(pMemory);
             }
             else
             {
                 _pWavelengthCalibrationProvider = null;
             }
-            this._pWavelengthCalibrationProvider = _pWavelengthCalibrationProvider;
 
             Module1.WavelengthCalibrationProvider_copy(_pWavelengthCalibrationProvider, pUnmanagedWavelengthCalibrationProvider);
         }
 
         public unsafe CCoWavelengthCalibrationProvider()
         {
-            WavelengthCalibrationProvider* t = (WavelengthCalibrationProvider*)Module1.@new(1044u);
-            WavelengthCalibrationProvider* _pWavelengthCalibrationProvider;
-            if (t != null)
+            WavelengthCalibrationProvider* pMemory = (WavelengthCalibrationProvider*)Module1.@new(1044u);
+            if (pMemory != null)
             {
-                _pWavelengthCalibrationProvider = Module1.WavelengthCalibrationProvider(t);
+                _pWavelengthCalibrationProvider = Module1.WavelengthCalibrationProvider(pMemory);
             }
             else
             {
                 _pWavelengthCalibrationProvider = null;
             }
-            this._pWavelengthCalibrationProvider = _pWavelengthCalibrationProvider;
         }
         unsafe public WavelengthCalibrationProvider* getPointerToUnmanagedObject()
         {

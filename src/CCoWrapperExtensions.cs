@@ -6,34 +6,30 @@ namespace OmniDriver
         unsafe private WrapperExtensions* _pWrapperExtensions;
         unsafe public CCoWrapperExtensions(WrapperExtensions* pUnmanagedWrapperExtensions)
         {
-            WrapperExtensions* t = (WrapperExtensions*)Module1.@new(1084u);
-            WrapperExtensions* _pWrapperExtensions;
-            if (t != null)
+            WrapperExtensions* pMemory = (WrapperExtensions*)Module1.@new(1084u);
+            if (pMemory != null)
             {
-                _pWrapperExtensions = Module1.WrapperExtensions(t);
+                _pWrapperExtensions = Module1.WrapperExtensions(pMemory);
             }
             else
             {
                 _pWrapperExtensions = null;
             }
-            this._pWrapperExtensions = _pWrapperExtensions;
 
             Module1.WrapperExtensions_copy(_pWrapperExtensions, pUnmanagedWrapperExtensions);
         }
 
         public unsafe CCoWrapperExtensions()
         {
-            WrapperExtensions* t = (WrapperExtensions*)Module1.@new(1084u);
-            WrapperExtensions* _pWrapperExtensions;
-            if (t != null)
+            WrapperExtensions* pMemory = (WrapperExtensions*)Module1.@new(1084u);
+            if (pMemory != null)
             {
-                _pWrapperExtensions = Module1.WrapperExtensions(t);
+                _pWrapperExtensions = Module1.WrapperExtensions(pMemory);
             }
             else
             {
                 _pWrapperExtensions = null;
             }
-            this._pWrapperExtensions = _pWrapperExtensions;
         }
         unsafe public WrapperExtensions* getPointerToUnmanagedObject()
         {
