@@ -10,24 +10,24 @@ namespace OmniDriver
 
 		public unsafe CCoCoefficients(Coefficients* pUnmanagedCoefficients)
 		{
-			var flag = false;
-			_pCoefficients = checked((Coefficients*)Module1.@new(1284u));
+			var constructed = false;
+			_pCoefficients = (Coefficients*)Module1.@new(1284u);
 			try
 			{
 				if (_pCoefficients != null)
 				{
-					_pCoefficients = (Coefficients*)Module1.Coefficients_Construct(_pCoefficients);
-					flag = true;
+					_pCoefficients = Module1.Coefficients_Construct(_pCoefficients);
+					constructed = true;
 				}
 				else
 				{
-					_pCoefficients = (Coefficients*)0;
-					flag = true;
+					_pCoefficients = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(_pCoefficients);
 				}
@@ -37,24 +37,24 @@ namespace OmniDriver
 
 		public unsafe CCoCoefficients()
 		{
-			var flag = false;
-			_pCoefficients = checked((Coefficients*)Module1.@new(1284u));
+			var constructed = false;
+			_pCoefficients = (Coefficients*)Module1.@new(1284u);
 			try
 			{
 				if (_pCoefficients != null)
 				{
-					_pCoefficients = (Coefficients*)Module1.Coefficients_Construct(_pCoefficients);
-					flag = true;
+					_pCoefficients = Module1.Coefficients_Construct(_pCoefficients);
+					constructed = true;
 				}
 				else
 				{
-					_pCoefficients = (Coefficients*)0;
-					flag = true;
+					_pCoefficients = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(_pCoefficients);
 				}

@@ -10,24 +10,24 @@ namespace OmniDriver
 
 		public unsafe CCoExternalTemperature(ExternalTemperature* pUnmanagedExternalTemperature)
 		{
-			var flag = false;
-			_pExternalTemperature = checked((ExternalTemperature*)Module1.@new(1024u));
+			var constructed = false;
+			_pExternalTemperature = (ExternalTemperature*)Module1.@new(1024u);
 			try
 			{
 				if (_pExternalTemperature != null)
 				{
-					_pExternalTemperature = (ExternalTemperature*)Module1.ExternalTemperature_Construct(_pExternalTemperature);
-					flag = true;
+					_pExternalTemperature = Module1.ExternalTemperature_Construct(_pExternalTemperature);
+					constructed = true;
 				}
 				else
 				{
-					_pExternalTemperature = (ExternalTemperature*)0;
-					flag = true;
+					_pExternalTemperature = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(_pExternalTemperature);
 				}
@@ -37,24 +37,24 @@ namespace OmniDriver
 
 		public unsafe CCoExternalTemperature()
 		{
-			var flag = false;
-			_pExternalTemperature = checked((ExternalTemperature*)Module1.@new(1024u));
+			var constructed = false;
+			_pExternalTemperature = (ExternalTemperature*)Module1.@new(1024u);
 			try
 			{
 				if (_pExternalTemperature != null)
 				{
-					_pExternalTemperature = (ExternalTemperature*)Module1.ExternalTemperature_Construct(_pExternalTemperature);
-					flag = true;
+					_pExternalTemperature = Module1.ExternalTemperature_Construct(_pExternalTemperature);
+					constructed = true;
 				}
 				else
 				{
-					_pExternalTemperature = (ExternalTemperature*)0;
-					flag = true;
+					_pExternalTemperature = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(_pExternalTemperature);
 				}

@@ -10,24 +10,24 @@ namespace OmniDriver
 
 		public unsafe CCoIndyCurrentSample(IndyCurrentSample* pUnmanagedIndyCurrentSample)
 		{
-			var flag = false;
-			_pIndyCurrentSample = checked((IndyCurrentSample*)Module1.@new(1036u));
+			var constructed = false;
+			_pIndyCurrentSample = (IndyCurrentSample*)Module1.@new(1036u);
 			try
 			{
 				if (_pIndyCurrentSample != null)
 				{
-					_pIndyCurrentSample = (IndyCurrentSample*)Module1.IndyCurrentSample_Construct(_pIndyCurrentSample);
-					flag = true;
+					_pIndyCurrentSample = Module1.IndyCurrentSample_Construct(_pIndyCurrentSample);
+					constructed = true;
 				}
 				else
 				{
-					_pIndyCurrentSample = (IndyCurrentSample*)0;
-					flag = true;
+					_pIndyCurrentSample = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(_pIndyCurrentSample);
 				}
@@ -37,24 +37,24 @@ namespace OmniDriver
 
 		public unsafe CCoIndyCurrentSample()
 		{
-			var flag = false;
-			_pIndyCurrentSample = checked((IndyCurrentSample*)Module1.@new(1036u));
+			var constructed = false;
+			_pIndyCurrentSample = (IndyCurrentSample*)Module1.@new(1036u);
 			try
 			{
 				if (_pIndyCurrentSample != null)
 				{
-					_pIndyCurrentSample = (IndyCurrentSample*)Module1.IndyCurrentSample_Construct(_pIndyCurrentSample);
-					flag = true;
+					_pIndyCurrentSample = Module1.IndyCurrentSample_Construct(_pIndyCurrentSample);
+					constructed = true;
 				}
 				else
 				{
-					_pIndyCurrentSample = (IndyCurrentSample*)0;
-					flag = true;
+					_pIndyCurrentSample = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(_pIndyCurrentSample);
 				}

@@ -10,24 +10,24 @@ namespace OmniDriver
 
 		public unsafe CCoIndyVoltageSample(IndyVoltageSample* pUnmanagedIndyVoltageSample)
 		{
-			var flag = false;
-			_pIndyVoltageSample = checked((IndyVoltageSample*)Module1.@new(1036u));
+			var constructed = false;
+			_pIndyVoltageSample = (IndyVoltageSample*)Module1.@new(1036u);
 			try
 			{
 				if (_pIndyVoltageSample != null)
 				{
-					_pIndyVoltageSample = (IndyVoltageSample*)Module1.IndyVoltageSample_Construct(_pIndyVoltageSample);
-					flag = true;
+					_pIndyVoltageSample = Module1.IndyVoltageSample_Construct(_pIndyVoltageSample);
+					constructed = true;
 				}
 				else
 				{
-					_pIndyVoltageSample = (IndyVoltageSample*)0;
-					flag = true;
+					_pIndyVoltageSample = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(_pIndyVoltageSample);
 				}
@@ -37,24 +37,24 @@ namespace OmniDriver
 
 		public unsafe CCoIndyVoltageSample()
 		{
-			var flag = false;
-			_pIndyVoltageSample = checked((IndyVoltageSample*)Module1.@new(1036u));
+			var constructed = false;
+			_pIndyVoltageSample = (IndyVoltageSample*)Module1.@new(1036u);
 			try
 			{
 				if (_pIndyVoltageSample != null)
 				{
-					_pIndyVoltageSample = (IndyVoltageSample*)Module1.IndyVoltageSample_Construct(_pIndyVoltageSample);
-					flag = true;
+					_pIndyVoltageSample = Module1.IndyVoltageSample_Construct(_pIndyVoltageSample);
+					constructed = true;
 				}
 				else
 				{
-					_pIndyVoltageSample = (IndyVoltageSample*)0;
-					flag = true;
+					_pIndyVoltageSample = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(_pIndyVoltageSample);
 				}

@@ -10,24 +10,24 @@ namespace OmniDriver
 
 		public unsafe CCoSpectrumType(SpectrumType* pUnmanagedSpectrumType)
 		{
-			var flag = false;
-			_pSpectrumType = checked((SpectrumType*)Module1.@new(1052u));
+			var constructed = false;
+			_pSpectrumType = (SpectrumType*)Module1.@new(1052u);
 			try
 			{
 				if (_pSpectrumType != null)
 				{
-					_pSpectrumType = (SpectrumType*)Module1.SpectrumType_Construct(_pSpectrumType);
-					flag = true;
+					_pSpectrumType = Module1.SpectrumType_Construct(_pSpectrumType);
+					constructed = true;
 				}
 				else
 				{
-					_pSpectrumType = (SpectrumType*)0;
-					flag = true;
+					_pSpectrumType = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(_pSpectrumType);
 				}
@@ -37,24 +37,24 @@ namespace OmniDriver
 
 		public unsafe CCoSpectrumType()
 		{
-			var flag = false;
-			_pSpectrumType = checked((SpectrumType*)Module1.@new(1052u));
+			var constructed = false;
+			_pSpectrumType = (SpectrumType*)Module1.@new(1052u);
 			try
 			{
 				if (_pSpectrumType != null)
 				{
-					_pSpectrumType = (SpectrumType*)Module1.SpectrumType_Construct(_pSpectrumType);
-					flag = true;
+					_pSpectrumType = Module1.SpectrumType_Construct(_pSpectrumType);
+					constructed = true;
 				}
 				else
 				{
-					_pSpectrumType = (SpectrumType*)0;
-					flag = true;
+					_pSpectrumType = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(_pSpectrumType);
 				}

@@ -10,24 +10,24 @@ namespace OmniDriver
 
 		public unsafe CCoSpectrumTypeSelect(SpectrumTypeSelect* pUnmanagedSpectrumTypeSelect)
 		{
-			var flag = false;
-			_pSpectrumTypeSelect = checked((SpectrumTypeSelect*)Module1.@new(1032u));
+			var constructed = false;
+			_pSpectrumTypeSelect = (SpectrumTypeSelect*)Module1.@new(1032u);
 			try
 			{
 				if (_pSpectrumTypeSelect != null)
 				{
-					_pSpectrumTypeSelect = (SpectrumTypeSelect*)Module1.SpectrumTypeSelect_Construct(_pSpectrumTypeSelect);
-					flag = true;
+					_pSpectrumTypeSelect = Module1.SpectrumTypeSelect_Construct(_pSpectrumTypeSelect);
+					constructed = true;
 				}
 				else
 				{
-					_pSpectrumTypeSelect = (SpectrumTypeSelect*)0;
-					flag = true;
+					_pSpectrumTypeSelect = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(_pSpectrumTypeSelect);
 				}
@@ -37,24 +37,24 @@ namespace OmniDriver
 
 		public unsafe CCoSpectrumTypeSelect()
 		{
-			var flag = false;
-			_pSpectrumTypeSelect = checked((SpectrumTypeSelect*)Module1.@new(1032u));
+			var constructed = false;
+			_pSpectrumTypeSelect = (SpectrumTypeSelect*)Module1.@new(1032u);
 			try
 			{
 				if (_pSpectrumTypeSelect != null)
 				{
-					_pSpectrumTypeSelect = (SpectrumTypeSelect*)Module1.SpectrumTypeSelect_Construct(_pSpectrumTypeSelect);
-					flag = true;
+					_pSpectrumTypeSelect = Module1.SpectrumTypeSelect_Construct(_pSpectrumTypeSelect);
+					constructed = true;
 				}
 				else
 				{
-					_pSpectrumTypeSelect = (SpectrumTypeSelect*)0;
-					flag = true;
+					_pSpectrumTypeSelect = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(_pSpectrumTypeSelect);
 				}

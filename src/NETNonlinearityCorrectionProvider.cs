@@ -9,13 +9,13 @@ namespace OmniDriver
 
         unsafe public NETNonlinearityCorrectionProvider(NonlinearityCorrectionProvider* pUnmanagedNonlinearityCorrectionProvider)
         {
-            NonlinearityCorrectionProvider* ___pNonlinearityCorrectionProvider = (NonlinearityCorrectionProvider*)Marshal.AllocHGlobal(1044).ToPointer();
+            NonlinearityCorrectionProvider* pMemory = (NonlinearityCorrectionProvider*)Marshal.AllocHGlobal(1044).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pNonlinearityCorrectionProvider != null)
+                if (pMemory != null)
                 {
-                    _pNonlinearityCorrectionProvider = ___pNonlinearityCorrectionProvider->construct();
+                    _pNonlinearityCorrectionProvider = pMemory->construct();
                 }
                 else
                 {
@@ -27,7 +27,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pNonlinearityCorrectionProvider));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
             _pNonlinearityCorrectionProvider->copy(pUnmanagedNonlinearityCorrectionProvider);
@@ -35,13 +35,13 @@ namespace OmniDriver
 
         unsafe public NETNonlinearityCorrectionProvider()
         {
-            NonlinearityCorrectionProvider* ___pNonlinearityCorrectionProvider = (NonlinearityCorrectionProvider*)Marshal.AllocHGlobal(1044).ToPointer();
+            NonlinearityCorrectionProvider* pMemory = (NonlinearityCorrectionProvider*)Marshal.AllocHGlobal(1044).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pNonlinearityCorrectionProvider != null)
+                if (pMemory != null)
                 {
-                    _pNonlinearityCorrectionProvider = ___pNonlinearityCorrectionProvider->construct();
+                    _pNonlinearityCorrectionProvider = pMemory->construct();
                 }
                 else
                 {
@@ -53,7 +53,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pNonlinearityCorrectionProvider));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
         }

@@ -68,17 +68,17 @@ namespace OmniDriver
 
         unsafe public CCoExternalTemperatureWrapper(ExternalTemperatureWrapper* pUnmanagedExternalTemperatureWrapper)
         {
-            ExternalTemperatureWrapper* tmp_ctypes_01 = (ExternalTemperatureWrapper*)Module1.@new(1028);
-            bool ctor_throws = false;
+            ExternalTemperatureWrapper* pMemory = (ExternalTemperatureWrapper*)Module1.@new(1028);
+            bool constructed = false;
             try
             {
-                _pExternalTemperatureWrapper = tmp_ctypes_01 != null ? Module1.ExternalTemperatureWrapper_Construct(tmp_ctypes_01) : null;
-                ctor_throws = true;
+                _pExternalTemperatureWrapper = pMemory != null ? Module1.ExternalTemperatureWrapper_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws == false)
-                    Module1.delete(tmp_ctypes_01);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
 
             Module1.ExternalTemperatureWrapper_Assign(_pExternalTemperatureWrapper, pUnmanagedExternalTemperatureWrapper);
@@ -86,17 +86,17 @@ namespace OmniDriver
 
         unsafe public CCoExternalTemperatureWrapper()
         {
-            ExternalTemperatureWrapper* tmp_ctypes_13 = (ExternalTemperatureWrapper*)Module1.@new(1028);
-            bool ctor_throws2 = false;
+            ExternalTemperatureWrapper* pMemory = (ExternalTemperatureWrapper*)Module1.@new(1028);
+            bool constructed = false;
             try
             {
-                _pExternalTemperatureWrapper = tmp_ctypes_13 != null ? Module1.ExternalTemperatureWrapper_Construct(tmp_ctypes_13) : null;
-                ctor_throws2 = true;
+                _pExternalTemperatureWrapper = pMemory != null ? Module1.ExternalTemperatureWrapper_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws2 == false)
-                    Module1.delete(tmp_ctypes_13);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
         }
 
@@ -134,17 +134,17 @@ namespace OmniDriver
 
         unsafe public CCoTriggerSource(TriggerSource* pUnmanagedTriggerSource)
         {
-            TriggerSource* tmp_ctypes_01 = (TriggerSource*)Module1.@new(1052);
-            bool ctor_throws = false;
+            TriggerSource* pMemory = (TriggerSource*)Module1.@new(1052);
+            bool constructed = false;
             try
             {
-                _pTriggerSource = tmp_ctypes_01 != null ? Module1.TriggerSource_Construct(tmp_ctypes_01) : null;
-                ctor_throws = true;
+                _pTriggerSource = pMemory != null ? Module1.TriggerSource_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws == false)
-                    Module1.delete(tmp_ctypes_01);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
 
             Module1.TriggerSource_Assign(_pTriggerSource, pUnmanagedTriggerSource);
@@ -152,17 +152,17 @@ namespace OmniDriver
 
         unsafe public CCoTriggerSource()
         {
-            TriggerSource* tmp_ctypes_13 = (TriggerSource*)Module1.@new(1052);
-            bool ctor_throws2 = false;
+            TriggerSource* pMemory = (TriggerSource*)Module1.@new(1052);
+            bool constructed = false;
             try
             {
-                _pTriggerSource = tmp_ctypes_13 != null ? Module1.TriggerSource_Construct(tmp_ctypes_13) : null;
-                ctor_throws2 = true;
+                _pTriggerSource = pMemory != null ? Module1.TriggerSource_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws2 == false)
-                    Module1.delete(tmp_ctypes_13);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
         }
 
@@ -207,17 +207,17 @@ namespace OmniDriver
 
         unsafe public CCoInternalTrigger(InternalTrigger* pUnmanagedInternalTrigger)
         {
-            InternalTrigger* tmp_ctypes_01 = (InternalTrigger*)Module1.@new(1044);
-            bool ctor_throws = false;
+            InternalTrigger* pMemory = (InternalTrigger*)Module1.@new(1044);
+            bool constructed = false;
             try
             {
-                _pInternalTrigger = tmp_ctypes_01 != null ? Module1.InternalTrigger_Construct(tmp_ctypes_01) : null;
-                ctor_throws = true;
+                _pInternalTrigger = pMemory != null ? Module1.InternalTrigger_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws == false)
-                    Module1.delete(tmp_ctypes_01);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
 
             Module1.InternalTrigger_Assign(_pInternalTrigger, pUnmanagedInternalTrigger);
@@ -225,17 +225,17 @@ namespace OmniDriver
 
         unsafe public CCoInternalTrigger()
         {
-            InternalTrigger* tmp_ctypes_13 = (InternalTrigger*)Module1.@new(1044);
-            bool ctor_throws2 = false;
+            InternalTrigger* pMemory = (InternalTrigger*)Module1.@new(1044);
+            bool constructed = false;
             try
             {
-                _pInternalTrigger = tmp_ctypes_13 != null ? Module1.InternalTrigger_Construct(tmp_ctypes_13) : null;
-                ctor_throws2 = true;
+                _pInternalTrigger = pMemory != null ? Module1.InternalTrigger_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws2 == false)
-                    Module1.delete(tmp_ctypes_13);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
         }
 
@@ -294,17 +294,17 @@ namespace OmniDriver
 
         unsafe public CCoInternalTriggerWrapper(InternalTriggerWrapper* pUnmanagedInternalTriggerWrapper)
         {
-            InternalTriggerWrapper* tmp_ctypes_01 = (InternalTriggerWrapper*)Module1.@new(1052);
-            bool ctor_throws = false;
+            InternalTriggerWrapper* pMemory = (InternalTriggerWrapper*)Module1.@new(1052);
+            bool constructed = false;
             try
             {
-                _pInternalTriggerWrapper = tmp_ctypes_01 != null ? Module1.InternalTriggerWrapper_Construct(tmp_ctypes_01) : null;
-                ctor_throws = true;
+                _pInternalTriggerWrapper = pMemory != null ? Module1.InternalTriggerWrapper_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws == false)
-                    Module1.delete(tmp_ctypes_01);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
 
             Module1.InternalTriggerWrapper_Assign(_pInternalTriggerWrapper, pUnmanagedInternalTriggerWrapper);
@@ -312,17 +312,17 @@ namespace OmniDriver
 
         unsafe public CCoInternalTriggerWrapper()
         {
-            InternalTriggerWrapper* tmp_ctypes_13 = (InternalTriggerWrapper*)Module1.@new(1052);
-            bool ctor_throws2 = false;
+            InternalTriggerWrapper* pMemory = (InternalTriggerWrapper*)Module1.@new(1052);
+            bool constructed = false;
             try
             {
-                _pInternalTriggerWrapper = tmp_ctypes_13 != null ? Module1.InternalTriggerWrapper_Construct(tmp_ctypes_13) : null;
-                ctor_throws2 = true;
+                _pInternalTriggerWrapper = pMemory != null ? Module1.InternalTriggerWrapper_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws2 == false)
-                    Module1.delete(tmp_ctypes_13);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
         }
 
@@ -391,17 +391,17 @@ namespace OmniDriver
 
         unsafe public CCoPixelBinning(PixelBinning* pUnmanagedPixelBinning)
         {
-            PixelBinning* tmp_ctypes_01 = (PixelBinning*)Module1.@new(1044);
-            bool ctor_throws = false;
+            PixelBinning* pMemory = (PixelBinning*)Module1.@new(1044);
+            bool constructed = false;
             try
             {
-                _pPixelBinning = tmp_ctypes_01 != null ? Module1.PixelBinning_Construct(tmp_ctypes_01) : null;
-                ctor_throws = true;
+                _pPixelBinning = pMemory != null ? Module1.PixelBinning_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws == false)
-                    Module1.delete(tmp_ctypes_01);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
 
             Module1.PixelBinning_Assign(_pPixelBinning, pUnmanagedPixelBinning);
@@ -409,17 +409,17 @@ namespace OmniDriver
 
         unsafe public CCoPixelBinning()
         {
-            PixelBinning* tmp_ctypes_13 = (PixelBinning*)Module1.@new(1044);
-            bool ctor_throws2 = false;
+            PixelBinning* pMemory = (PixelBinning*)Module1.@new(1044);
+            bool constructed = false;
             try
             {
-                _pPixelBinning = tmp_ctypes_13 != null ? Module1.PixelBinning_Construct(tmp_ctypes_13) : null;
-                ctor_throws2 = true;
+                _pPixelBinning = pMemory != null ? Module1.PixelBinning_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws2 == false)
-                    Module1.delete(tmp_ctypes_13);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
         }
 
@@ -478,17 +478,17 @@ namespace OmniDriver
 
         unsafe public CCoPixelBinningWrapper(PixelBinningWrapper* pUnmanagedPixelBinningWrapper)
         {
-            PixelBinningWrapper* tmp_ctypes_01 = (PixelBinningWrapper*)Module1.@new(1048);
-            bool ctor_throws = false;
+            PixelBinningWrapper* pMemory = (PixelBinningWrapper*)Module1.@new(1048);
+            bool constructed = false;
             try
             {
-                _pPixelBinningWrapper = tmp_ctypes_01 != null ? Module1.PixelBinningWrapper_Construct(tmp_ctypes_01) : null;
-                ctor_throws = true;
+                _pPixelBinningWrapper = pMemory != null ? Module1.PixelBinningWrapper_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws == false)
-                    Module1.delete(tmp_ctypes_01);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
 
             Module1.PixelBinningWrapper_Assign(_pPixelBinningWrapper, pUnmanagedPixelBinningWrapper);
@@ -496,17 +496,17 @@ namespace OmniDriver
 
         unsafe public CCoPixelBinningWrapper()
         {
-            PixelBinningWrapper* tmp_ctypes_13 = (PixelBinningWrapper*)Module1.@new(1048);
-            bool ctor_throws2 = false;
+            PixelBinningWrapper* pMemory = (PixelBinningWrapper*)Module1.@new(1048);
+            bool constructed = false;
             try
             {
-                _pPixelBinningWrapper = tmp_ctypes_13 != null ? Module1.PixelBinningWrapper_Construct(tmp_ctypes_13) : null;
-                ctor_throws2 = true;
+                _pPixelBinningWrapper = pMemory != null ? Module1.PixelBinningWrapper_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws2 == false)
-                    Module1.delete(tmp_ctypes_13);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
         }
 
@@ -565,17 +565,17 @@ namespace OmniDriver
 
         unsafe public CCoSpectrumTypeWrapper(SpectrumTypeWrapper* pUnmanagedSpectrumTypeWrapper)
         {
-            SpectrumTypeWrapper* tmp_ctypes_01 = (SpectrumTypeWrapper*)Module1.@new(1028);
-            bool ctor_throws = false;
+            SpectrumTypeWrapper* pMemory = (SpectrumTypeWrapper*)Module1.@new(1028);
+            bool constructed = false;
             try
             {
-                _pSpectrumTypeWrapper = tmp_ctypes_01 != null ? Module1.SpectrumTypeWrapper_Construct(tmp_ctypes_01) : null;
-                ctor_throws = true;
+                _pSpectrumTypeWrapper = pMemory != null ? Module1.SpectrumTypeWrapper_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws == false)
-                    Module1.delete(tmp_ctypes_01);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
 
             Module1.SpectrumTypeWrapper_Assign(_pSpectrumTypeWrapper, pUnmanagedSpectrumTypeWrapper);
@@ -583,17 +583,17 @@ namespace OmniDriver
 
         unsafe public CCoSpectrumTypeWrapper()
         {
-            SpectrumTypeWrapper* tmp_ctypes_13 = (SpectrumTypeWrapper*)Module1.@new(1028);
-            bool ctor_throws2 = false;
+            SpectrumTypeWrapper* pMemory = (SpectrumTypeWrapper*)Module1.@new(1028);
+            bool constructed = false;
             try
             {
-                _pSpectrumTypeWrapper = tmp_ctypes_13 != null ? Module1.SpectrumTypeWrapper_Construct(tmp_ctypes_13) : null;
-                ctor_throws2 = true;
+                _pSpectrumTypeWrapper = pMemory != null ? Module1.SpectrumTypeWrapper_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws2 == false)
-                    Module1.delete(tmp_ctypes_13);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
         }
 
@@ -632,17 +632,17 @@ namespace OmniDriver
 
         unsafe public CCoThermoElectric(ThermoElectric* pUnmanagedThermoElectric)
         {
-            ThermoElectric* tmp_ctypes_01 = (ThermoElectric*)Module1.@new(1068);
-            bool ctor_throws = false;
+            ThermoElectric* pMemory = (ThermoElectric*)Module1.@new(1068);
+            bool constructed = false;
             try
             {
-                _pThermoElectric = tmp_ctypes_01 != null ? Module1.ThermoElectric_Construct(tmp_ctypes_01) : null;
-                ctor_throws = true;
+                _pThermoElectric = pMemory != null ? Module1.ThermoElectric_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws == false)
-                    Module1.delete(tmp_ctypes_01);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
 
             Module1.ThermoElectric_Assign(_pThermoElectric, pUnmanagedThermoElectric);
@@ -650,17 +650,17 @@ namespace OmniDriver
 
         unsafe public CCoThermoElectric()
         {
-            ThermoElectric* tmp_ctypes_13 = (ThermoElectric*)Module1.@new(1068);
-            bool ctor_throws2 = false;
+            ThermoElectric* pMemory = (ThermoElectric*)Module1.@new(1068);
+            bool constructed = false;
             try
             {
-                _pThermoElectric = tmp_ctypes_13 != null ? Module1.ThermoElectric_Construct(tmp_ctypes_13) : null;
-                ctor_throws2 = true;
+                _pThermoElectric = pMemory != null ? Module1.ThermoElectric_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws2 == false)
-                    Module1.delete(tmp_ctypes_13);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
         }
 
@@ -749,17 +749,17 @@ namespace OmniDriver
 
         unsafe public CCoThermoElectricWrapper(ThermoElectricWrapper* pUnmanagedThermoElectricWrapper)
         {
-            ThermoElectricWrapper* tmp_ctypes_01 = (ThermoElectricWrapper*)Module1.@new(1084);
-            bool ctor_throws = false;
+            ThermoElectricWrapper* pMemory = (ThermoElectricWrapper*)Module1.@new(1084);
+            bool constructed = false;
             try
             {
-                _pThermoElectricWrapper = tmp_ctypes_01 != null ? Module1.ThermoElectricWrapper_Construct(tmp_ctypes_01) : null;
-                ctor_throws = true;
+                _pThermoElectricWrapper = pMemory != null ? Module1.ThermoElectricWrapper_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws == false)
-                    Module1.delete(tmp_ctypes_01);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
 
             Module1.ThermoElectricWrapper_Assign(_pThermoElectricWrapper, pUnmanagedThermoElectricWrapper);
@@ -767,17 +767,17 @@ namespace OmniDriver
 
         unsafe public CCoThermoElectricWrapper()
         {
-            ThermoElectricWrapper* tmp_ctypes_13 = (ThermoElectricWrapper*)Module1.@new(1084);
-            bool ctor_throws2 = false;
+            ThermoElectricWrapper* pMemory = (ThermoElectricWrapper*)Module1.@new(1084);
+            bool constructed = false;
             try
             {
-                _pThermoElectricWrapper = tmp_ctypes_13 != null ? Module1.ThermoElectricWrapper_Construct(tmp_ctypes_13) : null;
-                ctor_throws2 = true;
+                _pThermoElectricWrapper = pMemory != null ? Module1.ThermoElectricWrapper_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws2 == false)
-                    Module1.delete(tmp_ctypes_13);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
         }
 
@@ -881,17 +881,17 @@ namespace OmniDriver
 
         unsafe public NETCoefficients(Coefficients* pUnmanagedCoefficients)
         {
-            Coefficients* tmp_ctypes_01 = (Coefficients*)Module1.@new(1284);
-            bool ctor_throws = false;
+            Coefficients* pMemory = (Coefficients*)Module1.@new(1284);
+            bool constructed = false;
             try
             {
-                _pCoefficients = tmp_ctypes_01 != null ? Module1.Coefficients_Construct(tmp_ctypes_01) : null;
-                ctor_throws = true;
+                _pCoefficients = pMemory != null ? Module1.Coefficients_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws == false)
-                    Module1.delete(tmp_ctypes_01);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
 
             Module1.Coefficients_Assign(_pCoefficients, pUnmanagedCoefficients);
@@ -899,17 +899,17 @@ namespace OmniDriver
 
         unsafe public NETCoefficients()
         {
-            Coefficients* tmp_ctypes_13 = (Coefficients*)Module1.@new(1284);
-            bool ctor_throws2 = false;
+            Coefficients* pMemory = (Coefficients*)Module1.@new(1284);
+            bool constructed = false;
             try
             {
-                _pCoefficients = tmp_ctypes_13 != null ? Module1.Coefficients_Construct(tmp_ctypes_13) : null;
-                ctor_throws2 = true;
+                _pCoefficients = pMemory != null ? Module1.Coefficients_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws2 == false)
-                    Module1.delete(tmp_ctypes_13);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
         }
 
@@ -1093,17 +1093,17 @@ namespace OmniDriver
 
         unsafe public NETIndyCurrentSample(IndyCurrentSample* pUnmanagedIndyCurrentSample)
         {
-            IndyCurrentSample* tmp_ctypes_01 = (IndyCurrentSample*)Module1.@new(1036);
-            bool ctor_throws = false;
+            IndyCurrentSample* pMemory = (IndyCurrentSample*)Module1.@new(1036);
+            bool constructed = false;
             try
             {
-                _pIndyCurrentSample = tmp_ctypes_01 != null ? Module1.IndyCurrentSample_Construct(tmp_ctypes_01) : null;
-                ctor_throws = true;
+                _pIndyCurrentSample = pMemory != null ? Module1.IndyCurrentSample_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws == false)
-                    Module1.delete(tmp_ctypes_01);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
 
             Module1.IndyCurrentSample_Assign(_pIndyCurrentSample, pUnmanagedIndyCurrentSample);
@@ -1111,17 +1111,17 @@ namespace OmniDriver
 
         unsafe public NETIndyCurrentSample()
         {
-            IndyCurrentSample* tmp_ctypes_13 = (IndyCurrentSample*)Module1.@new(1036);
-            bool ctor_throws2 = false;
+            IndyCurrentSample* pMemory = (IndyCurrentSample*)Module1.@new(1036);
+            bool constructed = false;
             try
             {
-                _pIndyCurrentSample = tmp_ctypes_13 != null ? Module1.IndyCurrentSample_Construct(tmp_ctypes_13) : null;
-                ctor_throws2 = true;
+                _pIndyCurrentSample = pMemory != null ? Module1.IndyCurrentSample_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws2 == false)
-                    Module1.delete(tmp_ctypes_13);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
         }
 
@@ -1170,17 +1170,17 @@ namespace OmniDriver
 
         unsafe public NETIndyVoltageSample(IndyVoltageSample* pUnmanagedIndyVoltageSample)
         {
-            IndyVoltageSample* tmp_ctypes_01 = (IndyVoltageSample*)Module1.@new(1036);
-            bool ctor_throws = false;
+            IndyVoltageSample* pMemory = (IndyVoltageSample*)Module1.@new(1036);
+            bool constructed = false;
             try
             {
-                _pIndyVoltageSample = tmp_ctypes_01 != null ? Module1.IndyVoltageSample_Construct(tmp_ctypes_01) : null;
-                ctor_throws = true;
+                _pIndyVoltageSample = pMemory != null ? Module1.IndyVoltageSample_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws == false)
-                    Module1.delete(tmp_ctypes_01);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
 
             Module1.IndyVoltageSample_Assign(_pIndyVoltageSample, pUnmanagedIndyVoltageSample);
@@ -1188,17 +1188,17 @@ namespace OmniDriver
 
         unsafe public NETIndyVoltageSample()
         {
-            IndyVoltageSample* tmp_ctypes_13 = (IndyVoltageSample*)Module1.@new(1036);
-            bool ctor_throws2 = false;
+            IndyVoltageSample* pMemory = (IndyVoltageSample*)Module1.@new(1036);
+            bool constructed = false;
             try
             {
-                _pIndyVoltageSample = tmp_ctypes_13 != null ? Module1.IndyVoltageSample_Construct(tmp_ctypes_13) : null;
-                ctor_throws2 = true;
+                _pIndyVoltageSample = pMemory != null ? Module1.IndyVoltageSample_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws2 == false)
-                    Module1.delete(tmp_ctypes_13);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
         }
 
@@ -1247,17 +1247,17 @@ namespace OmniDriver
 
         unsafe public NETSpectrumType(SpectrumType* pUnmanagedSpectrumType)
         {
-            SpectrumType* tmp_ctypes_01 = (SpectrumType*)Module1.@new(1052);
-            bool ctor_throws = false;
+            SpectrumType* pMemory = (SpectrumType*)Module1.@new(1052);
+            bool constructed = false;
             try
             {
-                _pSpectrumType = tmp_ctypes_01 != null ? Module1.SpectrumType_Construct(tmp_ctypes_01) : null;
-                ctor_throws = true;
+                _pSpectrumType = pMemory != null ? Module1.SpectrumType_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws == false)
-                    Module1.delete(tmp_ctypes_01);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
 
             Module1.SpectrumType_Assign(_pSpectrumType, pUnmanagedSpectrumType);
@@ -1265,17 +1265,17 @@ namespace OmniDriver
 
         unsafe public NETSpectrumType()
         {
-            SpectrumType* tmp_ctypes_13 = (SpectrumType*)Module1.@new(1052);
-            bool ctor_throws2 = false;
+            SpectrumType* pMemory = (SpectrumType*)Module1.@new(1052);
+            bool constructed = false;
             try
             {
-                _pSpectrumType = tmp_ctypes_13 != null ? Module1.SpectrumType_Construct(tmp_ctypes_13) : null;
-                ctor_throws2 = true;
+                _pSpectrumType = pMemory != null ? Module1.SpectrumType_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws2 == false)
-                    Module1.delete(tmp_ctypes_13);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
         }
 
@@ -1314,17 +1314,17 @@ namespace OmniDriver
 
         unsafe public NETSpectrumTypeSelect(SpectrumTypeSelect* pUnmanagedSpectrumTypeSelect)
         {
-            SpectrumTypeSelect* tmp_ctypes_01 = (SpectrumTypeSelect*)Module1.@new(1032);
-            bool ctor_throws = false;
+            SpectrumTypeSelect* pMemory = (SpectrumTypeSelect*)Module1.@new(1032);
+            bool constructed = false;
             try
             {
-                _pSpectrumTypeSelect = tmp_ctypes_01 != null ? Module1.SpectrumTypeSelect_Construct(tmp_ctypes_01) : null;
-                ctor_throws = true;
+                _pSpectrumTypeSelect = pMemory != null ? Module1.SpectrumTypeSelect_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws == false)
-                    Module1.delete(tmp_ctypes_01);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
 
             Module1.SpectrumTypeSelect_Assign(_pSpectrumTypeSelect, pUnmanagedSpectrumTypeSelect);
@@ -1332,17 +1332,17 @@ namespace OmniDriver
 
         unsafe public NETSpectrumTypeSelect()
         {
-            SpectrumTypeSelect* tmp_ctypes_13 = (SpectrumTypeSelect*)Module1.@new(1032);
-            bool ctor_throws2 = false;
+            SpectrumTypeSelect* pMemory = (SpectrumTypeSelect*)Module1.@new(1032);
+            bool constructed = false;
             try
             {
-                _pSpectrumTypeSelect = tmp_ctypes_13 != null ? Module1.SpectrumTypeSelect_Construct(tmp_ctypes_13) : null;
-                ctor_throws2 = true;
+                _pSpectrumTypeSelect = pMemory != null ? Module1.SpectrumTypeSelect_Construct(pMemory) : null;
+                constructed = true;
             }
             finally
             {
-                if (ctor_throws2 == false)
-                    Module1.delete(tmp_ctypes_13);
+                if (!constructed)
+                    Module1.delete(pMemory);
             }
         }
 

@@ -9,13 +9,13 @@ namespace OmniDriver
 
         unsafe public NETSPIBus(SPIBus* pUnmanagedSPIBus)
         {
-            SPIBus* ___pSPIBus = (SPIBus*)Marshal.AllocHGlobal(1024).ToPointer();
+            SPIBus* pMemory = (SPIBus*)Marshal.AllocHGlobal(1024).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pSPIBus != null)
+                if (pMemory != null)
                 {
-                    _pSPIBus = ___pSPIBus->construct();
+                    _pSPIBus = pMemory->construct();
                 }
                 else
                 {
@@ -27,7 +27,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pSPIBus));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
             _pSPIBus->copy(pUnmanagedSPIBus);
@@ -35,13 +35,13 @@ namespace OmniDriver
 
         unsafe public NETSPIBus()
         {
-            SPIBus* ___pSPIBus = (SPIBus*)Marshal.AllocHGlobal(1024).ToPointer();
+            SPIBus* pMemory = (SPIBus*)Marshal.AllocHGlobal(1024).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pSPIBus != null)
+                if (pMemory != null)
                 {
-                    _pSPIBus = ___pSPIBus->construct();
+                    _pSPIBus = pMemory->construct();
                 }
                 else
                 {
@@ -53,7 +53,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pSPIBus));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
         }

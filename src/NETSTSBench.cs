@@ -9,13 +9,13 @@ namespace OmniDriver
 
         unsafe public NETSTSBench(STSBench* pUnmanagedSTSBench)
         {
-            STSBench* ___pSTSBench = (STSBench*)Marshal.AllocHGlobal(1076).ToPointer();
+            STSBench* pMemory = (STSBench*)Marshal.AllocHGlobal(1076).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pSTSBench != null)
+                if (pMemory != null)
                 {
-                    _pSTSBench = ___pSTSBench->construct();
+                    _pSTSBench = pMemory->construct();
                 }
                 else
                 {
@@ -27,7 +27,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pSTSBench));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
             _pSTSBench->copy(pUnmanagedSTSBench);
@@ -35,13 +35,13 @@ namespace OmniDriver
 
         unsafe public NETSTSBench()
         {
-            STSBench* ___pSTSBench = (STSBench*)Marshal.AllocHGlobal(1076).ToPointer();
+            STSBench* pMemory = (STSBench*)Marshal.AllocHGlobal(1076).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pSTSBench != null)
+                if (pMemory != null)
                 {
-                    _pSTSBench = ___pSTSBench->construct();
+                    _pSTSBench = pMemory->construct();
                 }
                 else
                 {
@@ -53,7 +53,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pSTSBench));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
         }

@@ -9,13 +9,13 @@ namespace OmniDriver
 
         unsafe public NETSingleStrobe(SingleStrobe* pUnmanagedSingleStrobe)
         {
-            SingleStrobe* ___pSingleStrobe = (SingleStrobe*)Marshal.AllocHGlobal(1052).ToPointer();
+            SingleStrobe* pMemory = (SingleStrobe*)Marshal.AllocHGlobal(1052).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pSingleStrobe != null)
+                if (pMemory != null)
                 {
-                    _pSingleStrobe = ___pSingleStrobe->construct();
+                    _pSingleStrobe = pMemory->construct();
                 }
                 else
                 {
@@ -27,7 +27,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pSingleStrobe));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
             _pSingleStrobe->copy(pUnmanagedSingleStrobe);
@@ -35,13 +35,13 @@ namespace OmniDriver
 
         unsafe public NETSingleStrobe()
         {
-            SingleStrobe* ___pSingleStrobe = (SingleStrobe*)Marshal.AllocHGlobal(1052).ToPointer();
+            SingleStrobe* pMemory = (SingleStrobe*)Marshal.AllocHGlobal(1052).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pSingleStrobe != null)
+                if (pMemory != null)
                 {
-                    _pSingleStrobe = ___pSingleStrobe->construct();
+                    _pSingleStrobe = pMemory->construct();
                 }
                 else
                 {
@@ -53,7 +53,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pSingleStrobe));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
         }

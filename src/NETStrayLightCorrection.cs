@@ -9,13 +9,13 @@ namespace OmniDriver
 
         unsafe public NETStrayLightCorrection(StrayLightCorrection* pUnmanagedStrayLightCorrection)
         {
-            StrayLightCorrection* ___pStrayLightCorrection = (StrayLightCorrection*)Marshal.AllocHGlobal(1044).ToPointer();
+            StrayLightCorrection* pMemory = (StrayLightCorrection*)Marshal.AllocHGlobal(1044).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pStrayLightCorrection != null)
+                if (pMemory != null)
                 {
-                    _pStrayLightCorrection = ___pStrayLightCorrection->construct();
+                    _pStrayLightCorrection = pMemory->construct();
                 }
                 else
                 {
@@ -27,7 +27,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pStrayLightCorrection));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
             _pStrayLightCorrection->copy(pUnmanagedStrayLightCorrection);
@@ -35,13 +35,13 @@ namespace OmniDriver
 
         unsafe public NETStrayLightCorrection()
         {
-            StrayLightCorrection* ___pStrayLightCorrection = (StrayLightCorrection*)Marshal.AllocHGlobal(1044).ToPointer();
+            StrayLightCorrection* pMemory = (StrayLightCorrection*)Marshal.AllocHGlobal(1044).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pStrayLightCorrection != null)
+                if (pMemory != null)
                 {
-                    _pStrayLightCorrection = ___pStrayLightCorrection->construct();
+                    _pStrayLightCorrection = pMemory->construct();
                 }
                 else
                 {
@@ -53,7 +53,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pStrayLightCorrection));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
         }

@@ -9,13 +9,13 @@ namespace OmniDriver
 
         unsafe public NETUV_VIS_LightSource(UV_VIS_LightSource* pUnmanagedUV_VIS_LightSource)
         {
-            UV_VIS_LightSource* ___pUV_VIS_LightSource = (UV_VIS_LightSource*)Marshal.AllocHGlobal(1076).ToPointer();
+            UV_VIS_LightSource* pMemory = (UV_VIS_LightSource*)Marshal.AllocHGlobal(1076).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pUV_VIS_LightSource != null)
+                if (pMemory != null)
                 {
-                    _pUV_VIS_LightSource = ___pUV_VIS_LightSource->construct();
+                    _pUV_VIS_LightSource = pMemory->construct();
                 }
                 else
                 {
@@ -27,7 +27,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pUV_VIS_LightSource));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
             _pUV_VIS_LightSource->copy(pUnmanagedUV_VIS_LightSource);
@@ -35,13 +35,13 @@ namespace OmniDriver
 
         unsafe public NETUV_VIS_LightSource()
         {
-            UV_VIS_LightSource* ___pUV_VIS_LightSource = (UV_VIS_LightSource*)Marshal.AllocHGlobal(1076).ToPointer();
+            UV_VIS_LightSource* pMemory = (UV_VIS_LightSource*)Marshal.AllocHGlobal(1076).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pUV_VIS_LightSource != null)
+                if (pMemory != null)
                 {
-                    _pUV_VIS_LightSource = ___pUV_VIS_LightSource->construct();
+                    _pUV_VIS_LightSource = pMemory->construct();
                 }
                 else
                 {
@@ -53,7 +53,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pUV_VIS_LightSource));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
         }

@@ -9,13 +9,13 @@ namespace OmniDriver
 
         unsafe public NETVersion(Version* pUnmanagedVersion)
         {
-            Version* ___pVersion = (Version*)Marshal.AllocHGlobal(1036).ToPointer();
+            Version* pMemory = (Version*)Marshal.AllocHGlobal(1036).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pVersion != null)
+                if (pMemory != null)
                 {
-                    _pVersion = ___pVersion->construct();
+                    _pVersion = pMemory->construct();
                 }
                 else
                 {
@@ -27,7 +27,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pVersion));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
             _pVersion->copy(pUnmanagedVersion);
@@ -35,13 +35,13 @@ namespace OmniDriver
 
         unsafe public NETVersion()
         {
-            Version* ___pVersion = (Version*)Marshal.AllocHGlobal(1036).ToPointer();
+            Version* pMemory = (Version*)Marshal.AllocHGlobal(1036).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pVersion != null)
+                if (pMemory != null)
                 {
-                    _pVersion = ___pVersion->construct();
+                    _pVersion = pMemory->construct();
                 }
                 else
                 {
@@ -53,7 +53,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pVersion));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
         }

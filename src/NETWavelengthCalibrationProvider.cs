@@ -9,13 +9,13 @@ namespace OmniDriver
 
         unsafe public NETWavelengthCalibrationProvider(WavelengthCalibrationProvider* pUnmanagedWavelengthCalibrationProvider)
         {
-            WavelengthCalibrationProvider* ___pWavelengthCalibrationProvider = (WavelengthCalibrationProvider*)Marshal.AllocHGlobal(1044).ToPointer();
+            WavelengthCalibrationProvider* pMemory = (WavelengthCalibrationProvider*)Marshal.AllocHGlobal(1044).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pWavelengthCalibrationProvider != null)
+                if (pMemory != null)
                 {
-                    _pWavelengthCalibrationProvider = ___pWavelengthCalibrationProvider->construct();
+                    _pWavelengthCalibrationProvider = pMemory->construct();
                 }
                 else
                 {
@@ -27,7 +27,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pWavelengthCalibrationProvider));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
             _pWavelengthCalibrationProvider->copy(pUnmanagedWavelengthCalibrationProvider);
@@ -35,13 +35,13 @@ namespace OmniDriver
 
         unsafe public NETWavelengthCalibrationProvider()
         {
-            WavelengthCalibrationProvider* ___pWavelengthCalibrationProvider = (WavelengthCalibrationProvider*)Marshal.AllocHGlobal(1044).ToPointer();
+            WavelengthCalibrationProvider* pMemory = (WavelengthCalibrationProvider*)Marshal.AllocHGlobal(1044).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pWavelengthCalibrationProvider != null)
+                if (pMemory != null)
                 {
-                    _pWavelengthCalibrationProvider = ___pWavelengthCalibrationProvider->construct();
+                    _pWavelengthCalibrationProvider = pMemory->construct();
                 }
                 else
                 {
@@ -53,7 +53,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pWavelengthCalibrationProvider));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
         }

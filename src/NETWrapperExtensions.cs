@@ -9,13 +9,13 @@ namespace OmniDriver
 
         unsafe public NETWrapperExtensions(WrapperExtensions* pUnmanagedWrapperExtensions)
         {
-            WrapperExtensions* ___pWrapperExtensions = (WrapperExtensions*)Marshal.AllocHGlobal(1084).ToPointer();
+            WrapperExtensions* pMemory = (WrapperExtensions*)Marshal.AllocHGlobal(1084).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pWrapperExtensions != null)
+                if (pMemory != null)
                 {
-                    _pWrapperExtensions = ___pWrapperExtensions->construct();
+                    _pWrapperExtensions = pMemory->construct();
                 }
                 else
                 {
@@ -27,7 +27,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pWrapperExtensions));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
             _pWrapperExtensions->copy(pUnmanagedWrapperExtensions);
@@ -35,13 +35,13 @@ namespace OmniDriver
 
         unsafe public NETWrapperExtensions()
         {
-            WrapperExtensions* ___pWrapperExtensions = (WrapperExtensions*)Marshal.AllocHGlobal(1084).ToPointer();
+            WrapperExtensions* pMemory = (WrapperExtensions*)Marshal.AllocHGlobal(1084).ToPointer();
             bool constructed = false;
             try
             {
-                if (___pWrapperExtensions != null)
+                if (pMemory != null)
                 {
-                    _pWrapperExtensions = ___pWrapperExtensions->construct();
+                    _pWrapperExtensions = pMemory->construct();
                 }
                 else
                 {
@@ -53,7 +53,7 @@ namespace OmniDriver
             {
                 if (!constructed)
                 {
-                    Marshal.FreeHGlobal(new IntPtr(___pWrapperExtensions));
+                    Marshal.FreeHGlobal(new IntPtr(pMemory));
                 }
             }
         }
