@@ -12,7 +12,7 @@ namespace OmniDriver.Tests
 		unsafe delegate void CopyOf<A>(A* dst, A* src) where A : unmanaged;
 		unsafe delegate void Release<A>(A* array) where A : unmanaged;
 
-		// J19: convert managed arrays and strings into native ones; copy and destroy native arrays.
+		// Convert managed arrays and strings into native ones; copy and destroy native arrays.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public unsafe void ConversionsFillNativeArraysAndCopiesOutliveTheOriginal(string front)
 		{

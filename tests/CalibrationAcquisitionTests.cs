@@ -24,7 +24,7 @@ namespace OmniDriver.Tests
 
 		static double[] Wavelengths(dynamic wrapper, int index, int channel) => new double[] { wrapper.getWavelengthIntercept(index, channel), wrapper.getWavelengthFirst(index, channel), wrapper.getWavelengthSecond(index, channel), wrapper.getWavelengthThird(index, channel) };
 
-		// J2: a coefficients set goes into one channel's buffer or EEPROM by its apply flags; only the EEPROM survives re-opening.
+		// A coefficients set goes into one channel's buffer or EEPROM by its apply flags; only the EEPROM survives re-opening.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void CalibrationGroupsArriveByTheirFlags(string front)
 		{
@@ -95,7 +95,7 @@ namespace OmniDriver.Tests
 			wrapper.Dispose();
 		}
 
-		// J3: a buffer of spectra is taken with the channel's settings; a triggered channel waits for its trigger.
+		// A buffer of spectra is taken with the channel's settings; a triggered channel waits for its trigger.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void AcquisitionCountsSpectraAndTellsTheirStatus(string front)
 		{
@@ -138,7 +138,7 @@ namespace OmniDriver.Tests
 			wrapper.Dispose();
 		}
 
-		// J4: the extensions answer for each spectrometer on the bus; an index that does not exist answers 0.
+		// The extensions answer for each spectrometer on the bus; an index that does not exist answers 0.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void ExtensionsTellChannelsAndKeepSaturationIntensity(string front)
 		{

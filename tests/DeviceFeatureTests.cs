@@ -9,7 +9,7 @@ namespace OmniDriver.Tests
 		static object Call(object target, string method, params object[] arguments) => target.GetType().GetMethod(method).Invoke(target, arguments);
 
 
-		// J14: every LS450 coefficient keeps its own value, in the object and in a copy; the LS450 functions take them.
+		// Every LS450 coefficient keeps its own value, in the object and in a copy; the LS450 functions take them.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void LS450CoefficientsAndFunctions(string front)
 		{
@@ -42,7 +42,7 @@ namespace OmniDriver.Tests
 			coefficients.Dispose();
 		}
 
-		// J15: lamps switch apart; intensities are clamped to the reported range at both ends and kept apart.
+		// Lamps switch apart; intensities are clamped to the reported range at both ends and kept apart.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void UVVisLampsAndIntensities(string front)
 		{
@@ -82,7 +82,7 @@ namespace OmniDriver.Tests
 			light.Dispose();
 		}
 
-		// J16: collection area, stray light per channel, high-gain default and detector lens; copies are independent.
+		// Collection area, stray light per channel, high-gain default and detector lens; copies are independent.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void CalibrationFeatures(string front)
 		{
@@ -122,7 +122,7 @@ namespace OmniDriver.Tests
 			}
 		}
 
-		// J17: stamps read the real clock; every delta form agrees with the others and with the time waited.
+		// Stamps read the real clock; every delta form agrees with the others and with the time waited.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void TimeStampDeltasAgree(string front)
 		{
@@ -148,7 +148,7 @@ namespace OmniDriver.Tests
 			}
 		}
 
-		// J18: handles are made, copied from another's native object and released twice without harm.
+		// Handles are made, copied from another's native object and released twice without harm.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void FeatureHandlesLifecycle(string front)
 		{

@@ -35,7 +35,7 @@ namespace OmniDriver.Tests
 			Assert.Equal(first, second, 6);
 		}
 
-		// J5: board, detector and external sensors read the world's temperature, 25 °C when it is unset.
+		// Board, detector and external sensors read the world's temperature, 25 °C when it is unset.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void EverySensorReadsTheWorldsTemperature(string front)
 		{
@@ -59,7 +59,7 @@ namespace OmniDriver.Tests
 			}
 		}
 
-		// J6: set point clamped to its range; the detector sits at it while the TEC runs; enables and saved TEC state.
+		// Set point clamped to its range; the detector sits at it while the TEC runs; enables and saved TEC state.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void CoolerHoldsItsSetPointWithinRange(string front)
 		{
@@ -109,7 +109,7 @@ namespace OmniDriver.Tests
 			}
 		}
 
-		// J7: trigger sources compare by mode; internal trigger period clamped and source kept; trigger delay conversion.
+		// Trigger sources compare by mode; internal trigger period clamped and source kept; trigger delay conversion.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void TriggersKeepTheirPeriodSourceAndDelay(string front)
 		{
@@ -148,7 +148,7 @@ namespace OmniDriver.Tests
 			AssertLinear(counts => delay.triggerDelayCountsToMicroseconds(counts), low, high);
 		}
 
-		// J8: binning factor clamped to its range; the pixel count shrinks by the factor, raw length for a factor of 0.
+		// Binning factor clamped to its range; the pixel count shrinks by the factor, raw length for a factor of 0.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void BinningFactorStaysInRange(string front)
 		{
@@ -170,7 +170,7 @@ namespace OmniDriver.Tests
 			}
 		}
 
-		// J9: a type object reports its type, kept in a copy; a type is selected by object and by code.
+		// A type object reports its type, kept in a copy; a type is selected by object and by code.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void SpectrumTypeIsSelectedByObjectAndCode(string front)
 		{
@@ -184,7 +184,7 @@ namespace OmniDriver.Tests
 			Fronts.New(front, "SpectrumTypeWrapper").setSpectrumType((int)type.getType());
 		}
 
-		// J10: single strobe edges clamped to their range and kept apart; strobe counts convert to microseconds.
+		// Single strobe edges clamped to their range and kept apart; strobe counts convert to microseconds.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void StrobesStayInRange(string front)
 		{

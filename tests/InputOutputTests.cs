@@ -8,7 +8,7 @@ namespace OmniDriver.Tests
 {
 	public class InputOutputTests
 	{
-		// J11: GPIO value and direction by bit, bitmask and BitSet, read back pin by pin; BitSet answers as java.util.BitSet.
+		// GPIO value and direction by bit, bitmask and BitSet, read back pin by pin; BitSet answers as java.util.BitSet.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void GpioFollowsBitsAndBitSetAnswersAsJava(string front)
 		{
@@ -73,7 +73,7 @@ namespace OmniDriver.Tests
 			Assert.Equal((int)((h >> 32) ^ h), (int)set.hashCode());
 		}
 
-		// J12: DAC counts convert linearly across the reported range; the analog input reads the outside voltage.
+		// DAC counts convert linearly across the reported range; the analog input reads the outside voltage.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void DacCountsConvertOverTheirRangeAndAnalogInReadsTheInput(string front)
 		{
@@ -99,7 +99,7 @@ namespace OmniDriver.Tests
 			}
 		}
 
-		// J13: Indy counts per module and channel, current-output calibration, excitation and GPIO, kept apart per module.
+		// Indy counts per module and channel, current-output calibration, excitation and GPIO, kept apart per module.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void IndyKeepsOutputsCalibrationAndGpioPerModuleAndChannel(string front)
 		{

@@ -5,7 +5,7 @@ namespace OmniDriver.Tests
 {
 	public class WrapperTests
 	{
-		// J1: open, configure per spectrometer and channel, and close.
+		// Open, configure per spectrometer and channel, and close.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void SettingsStayApartPerSpectrometerAndChannel(string front)
 		{
@@ -52,7 +52,7 @@ namespace OmniDriver.Tests
 			wrapper.Dispose();
 		}
 
-		// J1's per-channel switches, and the answers that follow the device's feature set.
+		// Per-channel switches, and the answers that follow the device's feature set.
 		[Theory, MemberData(nameof(Fronts.Both), MemberType = typeof(Fronts))]
 		public void SwitchesStayPerChannelAndFeatureAnswersFollowTheDevice(string front)
 		{
