@@ -55,54 +55,54 @@ namespace OmniDriver
 
         public unsafe double getNanoTimeDeltaSince(CCoHighResTimeStamp then)
         {
-            HighResTimeStamp *param0 = then._pHighResTimeStamp;
-            return NativeMethods.HighResTimeStamp_getNanoTimeDeltaSince(_pHighResTimeStamp, param0);
+            HighResTimeStamp *pThen = then._pHighResTimeStamp;
+            return NativeMethods.HighResTimeStamp_getNanoTimeDeltaSince(_pHighResTimeStamp, pThen);
         }
 
         public unsafe double getMicroTimeDeltaSince(CCoHighResTimeStamp then)
         {
-            HighResTimeStamp *param0 = then._pHighResTimeStamp;
-            return NativeMethods.HighResTimeStamp_getMicroTimeDeltaSince(_pHighResTimeStamp, param0);
+            HighResTimeStamp *pThen = then._pHighResTimeStamp;
+            return NativeMethods.HighResTimeStamp_getMicroTimeDeltaSince(_pHighResTimeStamp, pThen);
         }
 
         public unsafe double getMilliTimeDeltaSince(CCoHighResTimeStamp then)
         {
-            HighResTimeStamp *param0 = then._pHighResTimeStamp;
-            return NativeMethods.HighResTimeStamp_getMilliTimeDeltaSince(_pHighResTimeStamp, param0);
+            HighResTimeStamp *pThen = then._pHighResTimeStamp;
+            return NativeMethods.HighResTimeStamp_getMilliTimeDeltaSince(_pHighResTimeStamp, pThen);
         }
 
         public unsafe double getSecondsTimeDeltaSince(CCoHighResTimeStamp then)
         {
-            HighResTimeStamp *param0 = then._pHighResTimeStamp;
-            return NativeMethods.HighResTimeStamp_getSecondsTimeDeltaSince(_pHighResTimeStamp, param0);
+            HighResTimeStamp *pThen = then._pHighResTimeStamp;
+            return NativeMethods.HighResTimeStamp_getSecondsTimeDeltaSince(_pHighResTimeStamp, pThen);
         }
 
         public unsafe double getNanoTimeDelta(CCoHighResTimeStamp before, CCoHighResTimeStamp after)
         {
-            HighResTimeStamp *param0 = before._pHighResTimeStamp;
-            HighResTimeStamp *param1 = after._pHighResTimeStamp;
-            return NativeMethods.HighResTimeStamp_getNanoTimeDelta(_pHighResTimeStamp, param0, param1);
+            HighResTimeStamp *pBefore = before._pHighResTimeStamp;
+            HighResTimeStamp *pAfter = after._pHighResTimeStamp;
+            return NativeMethods.HighResTimeStamp_getNanoTimeDelta(_pHighResTimeStamp, pBefore, pAfter);
         }
 
         public unsafe double getMicroTimeDelta(CCoHighResTimeStamp before, CCoHighResTimeStamp after)
         {
-            HighResTimeStamp *param0 = before._pHighResTimeStamp;
-            HighResTimeStamp *param1 = after._pHighResTimeStamp;
-            return NativeMethods.HighResTimeStamp_getMicroTimeDelta(_pHighResTimeStamp, param0, param1);
+            HighResTimeStamp *pBefore = before._pHighResTimeStamp;
+            HighResTimeStamp *pAfter = after._pHighResTimeStamp;
+            return NativeMethods.HighResTimeStamp_getMicroTimeDelta(_pHighResTimeStamp, pBefore, pAfter);
         }
 
         public unsafe double getMilliTimeDelta(CCoHighResTimeStamp before, CCoHighResTimeStamp after)
         {
-            HighResTimeStamp *param0 = before._pHighResTimeStamp;
-            HighResTimeStamp *param1 = after._pHighResTimeStamp;
-            return NativeMethods.HighResTimeStamp_getMilliTimeDelta(_pHighResTimeStamp, param0, param1);
+            HighResTimeStamp *pBefore = before._pHighResTimeStamp;
+            HighResTimeStamp *pAfter = after._pHighResTimeStamp;
+            return NativeMethods.HighResTimeStamp_getMilliTimeDelta(_pHighResTimeStamp, pBefore, pAfter);
         }
 
         public unsafe double getSecondsTimeDelta(CCoHighResTimeStamp before, CCoHighResTimeStamp after)
         {
-            HighResTimeStamp *param0 = before._pHighResTimeStamp;
-            HighResTimeStamp *param1 = after._pHighResTimeStamp;
-            return NativeMethods.HighResTimeStamp_getSecondsTimeDelta(_pHighResTimeStamp, param0, param1);
+            HighResTimeStamp *pBefore = before._pHighResTimeStamp;
+            HighResTimeStamp *pAfter = after._pHighResTimeStamp;
+            return NativeMethods.HighResTimeStamp_getSecondsTimeDelta(_pHighResTimeStamp, pBefore, pAfter);
         }
 
         public void Dispose()

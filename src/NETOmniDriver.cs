@@ -10,15 +10,15 @@ using Microsoft.VisualC;
 public struct CoefficientsArray
 {
     [SpecialName]
-    unsafe public static void Copy(CoefficientsArray* c, CoefficientsArray* t)
+    unsafe public static void Copy(CoefficientsArray* dst, CoefficientsArray* src)
     {
-        Module1.CoefficientsArray_CopyConstruct(c, t);
+        Module1.CoefficientsArray_CopyConstruct(dst, src);
     }
 
     [SpecialName]
-    unsafe public static void Erase(CoefficientsArray* c)
+    unsafe public static void Erase(CoefficientsArray* value)
     {
-        Module1.CoefficientsArray_Destruct(c);
+        Module1.CoefficientsArray_Destruct(value);
     }
 }
 
@@ -29,15 +29,15 @@ public struct CoefficientsArray
 public struct JStringArray
 {
     [SpecialName]
-    unsafe public static void Copy(JStringArray* c, JStringArray* t)
+    unsafe public static void Copy(JStringArray* dst, JStringArray* src)
     {
-        Module1.JStringArray_CopyConstruct(c, t);
+        Module1.JStringArray_CopyConstruct(dst, src);
     }
 
     [SpecialName]
-    unsafe public static void Erase(JStringArray* c)
+    unsafe public static void Erase(JStringArray* value)
     {
-        Module1.JStringArray_Destruct(c);
+        Module1.JStringArray_Destruct(value);
     }
 }
 
@@ -48,15 +48,15 @@ public struct JStringArray
 public struct FloatArray
 {
     [SpecialName]
-    unsafe public static void Copy(FloatArray* c, FloatArray* t)
+    unsafe public static void Copy(FloatArray* dst, FloatArray* src)
     {
-        Module1.FloatArray_CopyConstruct(c, t);
+        Module1.FloatArray_CopyConstruct(dst, src);
     }
 
     [SpecialName]
-    unsafe public static void Erase(FloatArray* c)
+    unsafe public static void Erase(FloatArray* value)
     {
-        Module1.FloatArray_Destruct(c);
+        Module1.FloatArray_Destruct(value);
     }
 }
 

@@ -12,8 +12,8 @@ namespace PrineRia
 			{
 				var length = (uint)managedArray.GetLength(0);
 				var ptr = (int*)Module1.@new(length <= 1073741823u ? length << 2 : uint.MaxValue);
-				var num = managedArray.GetLength(0) - 1;
-				for (var i = 0; i <= num; i++)
+				var last = managedArray.GetLength(0) - 1;
+				for (var i = 0; i <= last; i++)
 				{
 					ptr[i] = managedArray[i];
 				}
@@ -28,8 +28,8 @@ namespace PrineRia
 			{
 				var length = (uint)managedArray.GetLength(0);
 				var ptr = (short*)Module1.@new(length <= 2147483647u ? length << 1 : uint.MaxValue);
-				var num = managedArray.GetLength(0) - 1;
-				for (var i = 0; i <= num; i++)
+				var last = managedArray.GetLength(0) - 1;
+				for (var i = 0; i <= last; i++)
 				{
 					ptr[i] = managedArray[i];
 				}
@@ -44,8 +44,8 @@ namespace PrineRia
 			{
 				var length = (uint)managedArray.GetLength(0);
 				var dPtr = (double*)Module1.@new(length <= 536870911u ? length << 3 : uint.MaxValue);
-				var num = managedArray.GetLength(0) - 1;
-				for (var i = 0; i <= num; i++)
+				var last = managedArray.GetLength(0) - 1;
+				for (var i = 0; i <= last; i++)
 				{
 					dPtr[i] = managedArray[i];
 				}
@@ -59,8 +59,8 @@ namespace PrineRia
 			checked
 			{
 				var ptr = (sbyte*)Module1.@new(unchecked((uint)managedArray.GetLength(0)));
-				var num = managedArray.GetLength(0) - 1;
-				for (var i = 0; i <= num; i++)
+				var last = managedArray.GetLength(0) - 1;
+				for (var i = 0; i <= last; i++)
 				{
 					ptr[i] = managedArray[i];
 				}
